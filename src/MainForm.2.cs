@@ -4,8 +4,6 @@ using System.Threading;
 using System.IO.Ports;
 using MetroFramework.Forms;
 using System.Management;
-using Card9014;
-using Card9016;
 
 namespace 三电极熔接系统
 {
