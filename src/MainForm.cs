@@ -408,6 +408,10 @@ namespace 三电极熔接系统
             cbZXX.Checked = manualPara.checkZXX;
             cbLKX.Checked = manualPara.checkLKX;
             txtWGXInterval.Text = manualPara.wgxInterval.ToString();
+            cameraPreview_X.offsetX = manualPara.offsetX_X;
+            cameraPreview_X.offsetY = manualPara.offsetY_X;
+            cameraPreview_Y.offsetX = manualPara.offsetX_Y;
+            cameraPreview_Y.offsetY = manualPara.offsetY_Y;
         }
 
         private void Form1_FormClosing(object sender, FormClosingEventArgs e)
