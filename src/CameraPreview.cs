@@ -9,7 +9,7 @@ namespace 三电极熔接系统
     using System.Linq;
     using System.Runtime.Serialization;
     using System.Windows.Forms;
-    using 三电极熔接系统.DllInvoke;
+    using static 三电极熔接系统.DllInvoke;
 
     /// <summary>
     /// Live view for one camera axis, picked by headText X or Y. Measurement state is static and
@@ -665,6 +665,7 @@ namespace 三电极熔接系统
                                      * (points[0].Y - points[1].Y) * zoomy * zoomy;
                                     pointdist = Math.Sqrt(angle);
                                     pointdist = MainForm.manualPara.CountPhysicalSize(pointdist);
+                                    gs.DrawString(pointdist.ToString("F1") + "μm", font, brushPoint, points[1]);
                                 }
                             }
                             break;
@@ -699,6 +700,7 @@ namespace 三电极熔接系统
                                         + (point3.Y - point4.Y) * (point3.Y - point4.Y) * zoomy * zoomy;
                                     pointdist = Math.Sqrt(angle);
                                     pointdist = MainForm.manualPara.CountPhysicalSize(pointdist);
+                                    gs.DrawString(pointdist.ToString("F1") + "μm", font, brushPoint, point4);
                                 }
                             }
                             break;
@@ -745,6 +747,7 @@ namespace 三电极熔接系统
                                         + (point3.Y - point4.Y) * (point3.Y - point4.Y) * zoomy * zoomy;
                                     pointdist = Math.Sqrt(angle);
                                     pointdist = MainForm.manualPara.CountPhysicalSize(pointdist);
+                                    gs.DrawString(pointdist.ToString("F1") + "μm", font, brushPoint, point4);
                                 }
                             }
                             break;
@@ -773,6 +776,7 @@ namespace 三电极熔接系统
                                         + (point3.Y - point4.Y) * (point3.Y - point4.Y) * zoomy * zoomy;
                                     pointdist = Math.Sqrt(angle);
                                     pointdist = MainForm.manualPara.CountPhysicalSize(pointdist);
+                                    gs.DrawString(pointdist.ToString("F1") + "μm", font, brushPoint, point4);
                                 }
                             }
                             break;
@@ -801,15 +805,17 @@ namespace 三电极熔接系统
                                 float r = 20;
                                 oval = new RectangleF(angle_line2[0].X - r, angle_line2[0].Y - r, r * 2, r * 2);
                                 gs.DrawArc(penArc, oval, startAngle, sweepAngle);
+                                gs.DrawString(Math.Abs(sweepAngle).ToString("F1") + "°", font, brushPoint, angle_line2[1]);
                             }
                             break;
                         case MeasureType.Circle:
                             // Passing the zoom factors makes the returned radius come out in frame
                             // pixels, not control pixels.
                             DrawCircle(circle_points, out pointdist, zoomx, zoomy);
-                            if (isClick)
+                            if (isClick && circle_points.Count == 3)
                             {
                                 pointdist = MainForm.manualPara.CountPhysicalSize(pointdist);
+                                gs.DrawString("R " + pointdist.ToString("F1") + "μm", font, brushPoint, circle_points[2]);
                             }
                             break;
                         default:
