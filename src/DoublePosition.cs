@@ -85,7 +85,7 @@ namespace 三电极熔接系统
             double[] leftPosY = new double[2];
             leftPosZ[0] = MainForm.leftPos_X[0];
             leftPosX[0] = MainForm.leftPos_X[1];
-            leftPosY[1] = MainForm.leftPos_Y[0];
+            leftPosY[1] = MainForm.leftPos_Y[1];
             // Z gets a relative move: (target − current) / 1000, sign flipped for the left fixture
             // only. E.g. target 1500, current 500 gives −1 here but +1 on the right.
             double deltLeftPositionZ = -(LeftPositionZ - leftPosZ[0]) / 1000;
