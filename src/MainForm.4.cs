@@ -37,8 +37,8 @@ namespace 三电极熔接系统
                 limit_left_Z = true;
             }
 
-            // limit_left_XY is shared by X, Y, θX and θY. Each later check sets it again, so an
-            // earlier false can be replaced by true.
+            // limit_left_XY is shared by X, Y, θX and θY: the X check sets it, and any tripped
+            // switch of the four clears it.
             if (fixtureLeft_X.PositiveStatus || fixtureLeft_X.NegativeStatus)
             {
                 if (fixtureLeft_X.PositiveStatus)
@@ -70,10 +70,6 @@ namespace 三电极熔接系统
                     limitMessage = "左 Y轴 负限位 触发";
                 }
             }
-            else
-            {
-                limit_left_XY = true;
-            }
 
             if (fixtureLeft_X1.PositiveStatus || fixtureLeft_X1.NegativeStatus)
             {
@@ -88,13 +84,7 @@ namespace 三电极熔接系统
                     limitMessage = "左 θX轴 负限位 触发";
                 }
             }
-            else
-            {
-                limit_left_XY = true;
-            }
 
-            // Unlike the other axes, this block has no else branch. A clear θY switch leaves
-            // limit_left_XY as the θX check set it.
             if (fixtureLeft_Y1.PositiveStatus || fixtureLeft_Y1.NegativeStatus)
             {
                 if (fixtureLeft_Y1.PositiveStatus)
@@ -127,8 +117,7 @@ namespace 三电极熔接系统
                 limit_right_Z = true;
             }
 
-            // limit_right_XY is shared by the four right-side axes in the same way, and the last
-            // check decides it.
+            // limit_right_XY is shared by the four right-side axes in the same way.
             if (fixtureRight_X.PositiveStatus || fixtureRight_X.NegativeStatus)
             {
                 if (fixtureRight_X.PositiveStatus)
@@ -160,10 +149,6 @@ namespace 三电极熔接系统
                     limitMessage = "右 Y轴 负限位 触发";
                 }
             }
-            else
-            {
-                limit_right_XY = true;
-            }
 
             if (fixtureRight_X1.PositiveStatus || fixtureRight_X1.NegativeStatus)
             {
@@ -178,10 +163,6 @@ namespace 三电极熔接系统
                     limitMessage = "右 θX轴 负限位 触发";
                 }
             }
-            else
-            {
-                limit_right_XY = true;
-            }
 
             if (fixtureRight_Y1.PositiveStatus || fixtureRight_Y1.NegativeStatus)
             {
@@ -195,10 +176,6 @@ namespace 三电极熔接系统
                     limit_right_XY = false;
                     limitMessage = "右 θY轴 负限位 触发";
                 }
-            }
-            else
-            {
-                limit_right_XY = true;
             }
 
             if (axisHeater_Z.PositiveStatus || axisHeater_Z.NegativeStatus)
