@@ -714,7 +714,7 @@ namespace 三电极熔接系统
         {
             if (moveModeStatus_Arc == 0)
             {
-                double distant = Convert.ToDouble(tbArcDist.Text);
+                double distant = -Convert.ToDouble(tbArcDist.Text);
                 axisHeater_Z.PointMove(distant);
             }
         }
@@ -722,7 +722,7 @@ namespace 三电极熔接系统
         {
             if (moveModeStatus_Arc == 0)
             {
-                double distant = -Convert.ToDouble(tbArcDist.Text);
+                double distant = Convert.ToDouble(tbArcDist.Text);
                 axisHeater_Z.PointMove(distant);
             }
         }
