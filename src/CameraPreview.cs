@@ -350,40 +350,36 @@ namespace 三电极熔接系统
                 }
                 else
                 {//右键清空
-                    // Every button other than left lands here. Clearing happens only while a
-                    // measurement is in progress. Setting isClick afterwards stops MouseMove from
-                    // drawing until the next left click resets it.
-                    if (isClick == false)
+                    // Every button other than left lands here. Setting isClick afterwards stops
+                    // MouseMove from drawing until the next left click resets it.
+                    switch (measureType)
                     {
-                        switch (measureType)
-                        {
-                            case MeasureType.PointDist:
-                                points.Clear();
-                                break;
-                            case MeasureType.PointLineDist:
-                                pointLines_lines.Clear();
-                                pointLines_points.Clear();
-                                break;
-                            case MeasureType.LineDist:
-                            case MeasureType.ParallelLine:
-                            case MeasureType.ParallelLineH:
-                            case MeasureType.ParallelLineV:
-                                lines_dist.Clear();
-                                lines_line1.Clear();
-                                lines_line2.Clear();
-                                break;
-                            case MeasureType.Angle:
-                                angle_line1.Clear();
-                                angle_line2.Clear();
-                                break;
-                            case MeasureType.Circle:
-                                circle_points.Clear();
-                                break;
-                            default:
-                                break;
-                        }
-                        isClick = true;
+                        case MeasureType.PointDist:
+                            points.Clear();
+                            break;
+                        case MeasureType.PointLineDist:
+                            pointLines_lines.Clear();
+                            pointLines_points.Clear();
+                            break;
+                        case MeasureType.LineDist:
+                        case MeasureType.ParallelLine:
+                        case MeasureType.ParallelLineH:
+                        case MeasureType.ParallelLineV:
+                            lines_dist.Clear();
+                            lines_line1.Clear();
+                            lines_line2.Clear();
+                            break;
+                        case MeasureType.Angle:
+                            angle_line1.Clear();
+                            angle_line2.Clear();
+                            break;
+                        case MeasureType.Circle:
+                            circle_points.Clear();
+                            break;
+                        default:
+                            break;
                     }
+                    isClick = true;
                 }
             }
         }
@@ -579,6 +575,7 @@ namespace 三电极熔接系统
                                 PointF point1 = new PointF(e.X, e.Y);
                                 circle_points.Add(point1);
                             }
+                            Refresh();//OnPaint也调用DrawCircle,刷新放在这里
                             DrawCircle(circle_points, out double radius);
                             break;
                         default:
@@ -1296,7 +1293,6 @@ namespace 三电极熔接系统
         /// </summary>
         private void DrawCircle(List<PointF> points, out double radius, double x = 1, double y = 1)
         {
-            Refresh();
             radius = 0;
             if (points.Count > 0)
             {
