@@ -696,10 +696,10 @@ namespace 三电极熔接系统
                 {
                     cbSpliceProgram.SelectedIndex = 0;
                 }
-                // The index stored in the file overrides the choice made above, and it must lie
-                // within the reloaded list or SelectedIndex throws. With an empty list the box
-                // stays empty and select_spliceParameter keeps its previous program.
-                cbSpliceProgram.SelectedIndex = spliceProgram_List.index;
+                // After OK the index saved with the list overrides the choice made above; after
+                // Cancel the box keeps its own choice. With an empty list the box stays empty and
+                // select_spliceParameter keeps its previous program.
+                cbSpliceProgram.SelectedIndex = dr == DialogResult.OK ? spliceProgram_List.index : tempIndex;
             }
         }
 
