@@ -67,7 +67,7 @@ namespace 三电极熔接系统
         //停止
         public void Stop()
         {
-            Send(4, 0, 0, true);
+            Send(4, 0, 0, false);
         }
 
         //位置清零
