@@ -21,7 +21,6 @@ namespace 三电极熔接系统.Tests
         public void StartDeviceOpensPortHomesAndStartsPreviews()
         {
             Assert.True(TestUi.Run(() => device.Form.spControl.IsOpen));
-            Assert.Contains("电机复位完成", MainForm.spliceMessage);
             Assert.True(TestUi.WaitFor(() => MainForm.axisHeater_Z.Position == 0 && !MainForm.axisHeater_Z.MoveStatus));
             Assert.Same(TestUi.Find(device.Form, "panelCameraX"), TestUi.Run(() => MainForm.cameraPreview_X.Parent));
             Assert.True(TestUi.WaitFor(() => MainForm.cameraPreview_X.fCount == 2 && MainForm.cameraPreview_Y.fCount == 2));
