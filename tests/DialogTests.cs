@@ -92,22 +92,6 @@ namespace 三电极熔接系统.Tests
             return new[] { item }.Concat(item.GridItems.Cast<GridItem>().SelectMany(Items));
         }
 
-        private static int MessageCount()
-        {
-            lock (TestUi.Messages)
-            {
-                return TestUi.Messages.Count;
-            }
-        }
-
-        private static bool MessageSince(int seen, string text)
-        {
-            lock (TestUi.Messages)
-            {
-                return TestUi.Messages.Skip(seen).Any(m => m.Contains(text));
-            }
-        }
-
         private static T Load<T>(string path)
         {
             using (FileStream fs = File.OpenRead(path))
@@ -461,9 +445,9 @@ namespace 三电极熔接系统.Tests
                 // 程序名改为已有的名字：提示并改回
                 SpliceSetForm dialog = Open<SpliceSetForm>("btnSpliceSet");
                 Press(dialog, "btnAdd");
-                int seen = MessageCount();
+                int seen = TestUi.MessageCount();
                 TypeInGrid(dialog, "SpliceProgramName", MainForm.spliceParameter_list[0].SpliceProgramName);
-                Assert.True(TestUi.WaitFor(() => MessageSince(seen, "程序名不能为空或重复")));
+                Assert.True(TestUi.WaitForMessage("程序名不能为空或重复", since: seen));
                 Assert.Equal(MainForm.spliceParameter_list.Count, MainForm.spliceParameter_list.Select(sp => sp.SpliceProgramName).Distinct().Count());
                 Close(dialog, "btnCancel");
 
@@ -488,9 +472,9 @@ namespace 三电极熔接系统.Tests
             {
                 Enter(dialog, box, text);
             }
-            int seen = MessageCount();
+            int seen = TestUi.MessageCount();
             Press(dialog, "btnOK");
-            Assert.True(TestUi.WaitFor(() => MessageSince(seen, message)));
+            Assert.True(TestUi.WaitForMessage(message, since: seen));
             Assert.True(TestUi.Run(() => dialog.Visible));
             Close(dialog, "btnCancel");
         }

@@ -25,14 +25,10 @@ namespace 三电极熔接系统.Tests
         /* 点击确定，等待新的提示框出现并被关闭 */
         private static void ClickOkAndExpect(ActiveForm form, string code, string message)
         {
-            int seen;
-            lock (TestUi.Messages)
-            {
-                seen = TestUi.Messages.Count;
-            }
+            int seen = TestUi.MessageCount();
             TestUi.Run(() => TestUi.Find(form, "txtRegisterCode").Text = code);
             TestUi.Click(form, "btnOK");
-            Assert.True(TestUi.WaitFor(() => { lock (TestUi.Messages) { return TestUi.Messages.Skip(seen).Any(m => m.Contains(message)); } }));
+            Assert.True(TestUi.WaitForMessage(message, since: seen));
             Assert.True(TestUi.WaitFor(() => !Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "MessageBoxForm")));
             Assert.True(TestUi.Run(() => form.Visible && !form.IsDisposed && form.DialogResult != DialogResult.OK));
         }

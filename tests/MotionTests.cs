@@ -188,14 +188,10 @@ namespace 三电极熔接系统.Tests
             Assert.False(TestUi.Run(() => { Press("btnChangeHeaterPower", "btnAddPower", "btnReducePower"); return MainForm.heater.HeatStatus; }));
 
             // 功率超过 100 被拒绝并归零（界面上的 Maximum 为 100，这里放宽它才能输入）
-            int seen;
-            lock (TestUi.Messages)
-            {
-                seen = TestUi.Messages.Count;
-            }
+            int seen = TestUi.MessageCount();
             TestUi.Run(() => { box.Maximum = 200; box.Value = 150; });
             TestUi.Click(device.Form, "btnHeaterSwitch");
-            Assert.True(TestUi.WaitFor(() => { lock (TestUi.Messages) { return TestUi.Messages.Skip(seen).Any(m => m.Contains("电极放电功率设置范围为 0 ~ 100")); } }));
+            Assert.True(TestUi.WaitForMessage("电极放电功率设置范围为 0 ~ 100", since: seen));
             Assert.True(TestUi.WaitFor(() => box.Value == 0 && !MainForm.heater.HeatStatus && !arc.MoveStatus));
             TestUi.Run(() => { box.Maximum = 100; box.Value = 20; });
 

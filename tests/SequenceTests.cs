@@ -100,14 +100,6 @@ namespace 三电极熔接系统.Tests
             TestUi.Click(device.Form, name);
         }
 
-        private static bool NewMessage(int seen, string text)
-        {
-            lock (TestUi.Messages)
-            {
-                return TestUi.Messages.Skip(seen).Any(m => m.Contains(text));
-            }
-        }
-
         /* 偏移对齐一次的期望位置 (LeftAlignXY / RightAlignXY) */
         internal static int[] AfterAlignXY(int[] before, bool left = true, bool right = true)
         {
@@ -205,14 +197,10 @@ namespace 三电极熔接系统.Tests
             int[] start = Positions();
             try
             {
-                int seen;
-                lock (TestUi.Messages)
-                {
-                    seen = TestUi.Messages.Count;
-                }
+                int seen = TestUi.MessageCount();
                 MainForm.axisFixtureLeft.PointMove(2000);
                 TestUi.Click(device.Form, "btnFindFiberAll");
-                Assert.True(TestUi.WaitFor(() => NewMessage(seen, "当前电机正在运动中，请等待电机停止再进行下一步！")));
+                Assert.True(TestUi.WaitForMessage("当前电机正在运动中，请等待电机停止再进行下一步！", since: seen));
                 AssertPositions(start.Select((p, i) => i == 0 ? p + Pulses(2000, MainForm.axisFixtureLeft) : p).ToArray());
             }
             finally

@@ -73,9 +73,18 @@ namespace 三电极熔接系统.Tests
             return false;
         }
 
-        public static bool WaitForMessage(string text, int timeoutMs = 20000)
+        public static int MessageCount()
         {
-            return WaitFor(() => { lock (Messages) { return Messages.Any(m => m.Contains(text)); } }, timeoutMs);
+            lock (Messages)
+            {
+                return Messages.Count;
+            }
+        }
+
+        /// <summary>Waits for a message holding text among those after the first since.</summary>
+        public static bool WaitForMessage(string text, int timeoutMs = 20000, int since = 0)
+        {
+            return WaitFor(() => { lock (Messages) { return Messages.Skip(since).Any(m => m.Contains(text)); } }, timeoutMs);
         }
 
         private static void CloseMessageBoxes()
