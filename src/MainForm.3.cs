@@ -192,12 +192,11 @@ namespace 三电极熔接系统
           int num19 = 0 - Convert.ToInt32(num15);
           int num20 = 0 - Convert.ToInt32(num16);
           int num21 = Convert.ToInt32(num17);
-          // num18 and num19 were already negated, so X1 receives +round(26500·sin) and Y1 receives
-          // +round(69000·tan) here. That is the opposite sign from the alignMode 0 branch above.
-          MainForm.fixtureRight_X1.PointMove(0 - num18, maxVel);
-          MainForm.fixtureRight_Y1.PointMove(0 - num19, maxVel);
+          // X1 and Y1 take the negated values, the same sign as in the alignMode 0 branch above.
+          MainForm.fixtureRight_X1.PointMove(num18, maxVel);
+          MainForm.fixtureRight_Y1.PointMove(num19, maxVel);
           MainForm.fixtureRight_Y.PointMove(num21, MainForm.maxVel_card9016);
-          // num20 is also negated twice, so right X gets +round(length·tan(angle X)) and right Y
+          // num20 is negated twice, so right X gets +round(length·tan(angle X)) and right Y
           // gets +round(length·tan(angle Y)). On the left side it is Y that is negated.
           MainForm.fixtureRight_X.PointMove(0 - num20, MainForm.maxVel_card9016);
         }

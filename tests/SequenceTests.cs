@@ -299,7 +299,7 @@ namespace 三电极熔接系统.Tests
 
         /// <summary>
         /// Job 19: XYθ in alignMode 0 tilts X1/Y1 by the clamped camera angles; in the other mode
-        /// it tilts them unclamped and also moves X/Y by the fibre length × tan(angle).
+        /// it tilts them the same way unclamped and also moves X/Y by the fibre length × tan(angle).
         /// </summary>
         [Fact]
         public void AlignXY1CorrectsTheTiltInBothAlignModes()
@@ -324,8 +324,8 @@ namespace 三电极熔接系统.Tests
                 expected[5] += Pulses(-Convert.ToInt32(69000 * Math.Tan(aLY)), MainForm.fixtureLeft_Y1);
                 expected[2] += Pulses(Convert.ToInt32(lengthLeft * Math.Tan(aLX)), MainForm.fixtureLeft_X);
                 expected[3] += Pulses(-Convert.ToInt32(lengthLeft * Math.Tan(aLY)), MainForm.fixtureLeft_Y);
-                expected[8] += Pulses(Convert.ToInt32(26500 * Math.Sin(aRX)), MainForm.fixtureRight_X1);
-                expected[9] += Pulses(Convert.ToInt32(69000 * Math.Tan(aRY)), MainForm.fixtureRight_Y1);
+                expected[8] += Pulses(-Convert.ToInt32(26500 * Math.Sin(aRX)), MainForm.fixtureRight_X1);
+                expected[9] += Pulses(-Convert.ToInt32(69000 * Math.Tan(aRY)), MainForm.fixtureRight_Y1);
                 expected[6] += Pulses(Convert.ToInt32(lengthRight * Math.Tan(aRX)), MainForm.fixtureRight_X);
                 expected[7] += Pulses(Convert.ToInt32(lengthRight * Math.Tan(aRY)), MainForm.fixtureRight_Y);
                 TestUi.Click(device.Form, "btnAlignXY1");
