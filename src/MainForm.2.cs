@@ -124,9 +124,9 @@ namespace 三电极熔接系统
         {
             // Click also fires after MouseDown and MouseUp, so this mode check keeps a jog from
             // also triggering a step.
-            if (moveModeStatus_Left_Z == 0)
+            if (moveModeStatus_Left_Z == 0 && double.TryParse(tbLeftZ.Text, out double value))
             {
-                double distant = -Convert.ToDouble(tbLeftZ.Text);
+                double distant = -value;
                 axisFixtureLeft.PointMove(distant);
             }
         }
@@ -146,9 +146,9 @@ namespace 三电极熔接系统
         }
         private void btnLeftDownZ_Click(object sender, EventArgs e)
         {
-            if (moveModeStatus_Left_Z == 0)
+            if (moveModeStatus_Left_Z == 0 && double.TryParse(tbLeftZ.Text, out double value))
             {
-                double distant = Convert.ToDouble(tbLeftZ.Text);
+                double distant = value;
                 axisFixtureLeft.PointMove(distant);
             }
         }
@@ -183,12 +183,12 @@ namespace 三电极熔接系统
         }
         private void btnLeftUpX_Click(object sender, EventArgs e)
         {
-            if (moveModeStatus_Left_X == 0)
+            if (moveModeStatus_Left_X == 0 && double.TryParse(tbLeftX.Text, out double value))
             {
                 // The text is read as a double and rounded to an int with banker's rounding, so
                 // 2.5 steps 2 and 3.5 steps 4. Values outside the int range throw
                 // OverflowException.
-                int distant = -Convert.ToInt32(Convert.ToDouble(tbLeftX.Text));
+                int distant = -Convert.ToInt32(value);
                 fixtureLeft_X.PointMove(distant, maxVel_card9016);
             }
         }
@@ -208,9 +208,9 @@ namespace 三电极熔接系统
         }
         private void btnLeftDownX_Click(object sender, EventArgs e)
         {
-            if (moveModeStatus_Left_X == 0)
+            if (moveModeStatus_Left_X == 0 && double.TryParse(tbLeftX.Text, out double value))
             {
-                int distant = Convert.ToInt32(Convert.ToDouble(tbLeftX.Text));
+                int distant = Convert.ToInt32(value);
                 fixtureLeft_X.PointMove(distant, maxVel_card9016);
             }
         }
@@ -243,12 +243,12 @@ namespace 三电极熔接系统
         }
         private void btnLeftUpY_Click(object sender, EventArgs e)
         {
-            if (moveModeStatus_Left_Y == 0)
+            if (moveModeStatus_Left_Y == 0 && double.TryParse(tbLeftY.Text, out double value))
             {
                 // On this axis Up is the positive direction, unlike left X. On every axis the step
                 // sign matches the jog sign of the same button, so both modes move it the same
                 // way.
-                int distant = Convert.ToInt32(Convert.ToDouble(tbLeftY.Text));
+                int distant = Convert.ToInt32(value);
                 fixtureLeft_Y.PointMove(distant, maxVel_card9016);
             }
         }
@@ -268,9 +268,9 @@ namespace 三电极熔接系统
         }
         private void btnLeftDownY_Click(object sender, EventArgs e)
         {
-            if (moveModeStatus_Left_Y == 0)
+            if (moveModeStatus_Left_Y == 0 && double.TryParse(tbLeftY.Text, out double value))
             {
-                int distant = -Convert.ToInt32(Convert.ToDouble(tbLeftY.Text));
+                int distant = -Convert.ToInt32(value);
                 fixtureLeft_Y.PointMove(distant, maxVel_card9016);
             }
         }
@@ -305,9 +305,9 @@ namespace 三电极熔接系统
         }
         private void btnLeftUpX1_Click(object sender, EventArgs e)
         {
-            if (moveModeStatus_Left_X1 == 0)
+            if (moveModeStatus_Left_X1 == 0 && double.TryParse(tbLeftX1.Text, out double value))
             {
-                int distant = Convert.ToInt32(Convert.ToDouble(tbLeftX1.Text));
+                int distant = Convert.ToInt32(value);
                 fixtureLeft_X1.PointMove(distant, maxVel_card9016);
             }
         }
@@ -327,9 +327,9 @@ namespace 三电极熔接系统
         }
         private void btnLeftDownX1_Click(object sender, EventArgs e)
         {
-            if (moveModeStatus_Left_X1 == 0)
+            if (moveModeStatus_Left_X1 == 0 && double.TryParse(tbLeftX1.Text, out double value))
             {
-                int distant = -Convert.ToInt32(Convert.ToDouble(tbLeftX1.Text));
+                int distant = -Convert.ToInt32(value);
                 fixtureLeft_X1.PointMove(distant, maxVel_card9016);
             }
         }
@@ -362,9 +362,9 @@ namespace 三电极熔接系统
         }
         private void btnLeftUpY1_Click(object sender, EventArgs e)
         {
-            if (moveModeStatus_Left_Y1 == 0)
+            if (moveModeStatus_Left_Y1 == 0 && double.TryParse(tbLeftY1.Text, out double value))
             {
-                int distant = -Convert.ToInt32(Convert.ToDouble(tbLeftY1.Text));
+                int distant = -Convert.ToInt32(value);
                 fixtureLeft_Y1.PointMove(distant, maxVel_card9016);
             }
         }
@@ -384,9 +384,9 @@ namespace 三电极熔接系统
         }
         private void btnLeftDownY1_Click(object sender, EventArgs e)
         {
-            if (moveModeStatus_Left_Y1 == 0)
+            if (moveModeStatus_Left_Y1 == 0 && double.TryParse(tbLeftY1.Text, out double value))
             {
-                int distant = Convert.ToInt32(Convert.ToDouble(tbLeftY1.Text));
+                int distant = Convert.ToInt32(value);
                 fixtureLeft_Y1.PointMove(distant, maxVel_card9016);
             }
         }
@@ -421,9 +421,9 @@ namespace 三电极熔接系统
         }
         private void btnRightUpZ_Click(object sender, EventArgs e)
         {
-            if (moveModeStatus_Right_Z == 0)
+            if (moveModeStatus_Right_Z == 0 && double.TryParse(tbRightZ.Text, out double value))
             {
-                double distant = -Convert.ToDouble(tbRightZ.Text);
+                double distant = -value;
                 axisFixtureRight.PointMove(distant);
             }
         }
@@ -443,9 +443,9 @@ namespace 三电极熔接系统
         }
         private void btnRightDownZ_Click(object sender, EventArgs e)
         {
-            if (moveModeStatus_Right_Z == 0)
+            if (moveModeStatus_Right_Z == 0 && double.TryParse(tbRightZ.Text, out double value))
             {
-                double distant = Convert.ToDouble(tbRightZ.Text);
+                double distant = value;
                 axisFixtureRight.PointMove(distant);
             }
         }
@@ -480,9 +480,9 @@ namespace 三电极熔接系统
         }
         private void btnRightUpX_Click(object sender, EventArgs e)
         {
-            if (moveModeStatus_Right_X == 0)
+            if (moveModeStatus_Right_X == 0 && double.TryParse(tbRightX.Text, out double value))
             {
-                int distant = Convert.ToInt32(Convert.ToDouble(tbRightX.Text));
+                int distant = Convert.ToInt32(value);
                 fixtureRight_X.PointMove(distant, maxVel_card9016);
             }
         }
@@ -502,9 +502,9 @@ namespace 三电极熔接系统
         }
         private void btnRightDownX_Click(object sender, EventArgs e)
         {
-            if (moveModeStatus_Right_X == 0)
+            if (moveModeStatus_Right_X == 0 && double.TryParse(tbRightX.Text, out double value))
             {
-                int distant = -Convert.ToInt32(Convert.ToDouble(tbRightX.Text));
+                int distant = -Convert.ToInt32(value);
                 fixtureRight_X.PointMove(distant, 0);
             }
         }
@@ -537,9 +537,9 @@ namespace 三电极熔接系统
         }
         private void btnRightUpY_Click(object sender, EventArgs e)
         {
-            if (moveModeStatus_Right_Y == 0)
+            if (moveModeStatus_Right_Y == 0 && double.TryParse(tbRightY.Text, out double value))
             {
-                int distant = Convert.ToInt32(Convert.ToDouble(tbRightY.Text));
+                int distant = Convert.ToInt32(value);
                 fixtureRight_Y.PointMove(distant, maxVel_card9016);
             }
         }
@@ -559,9 +559,9 @@ namespace 三电极熔接系统
         }
         private void btnRightDownY_Click(object sender, EventArgs e)
         {
-            if (moveModeStatus_Right_Y == 0)
+            if (moveModeStatus_Right_Y == 0 && double.TryParse(tbRightY.Text, out double value))
             {
-                int distant = -Convert.ToInt32(Convert.ToDouble(tbRightY.Text));
+                int distant = -Convert.ToInt32(value);
                 fixtureRight_Y.PointMove(distant, maxVel_card9016);
             }
         }
@@ -596,9 +596,9 @@ namespace 三电极熔接系统
         }
         private void btnRightUpX1_Click(object sender, EventArgs e)
         {
-            if (moveModeStatus_Right_X1 == 0)
+            if (moveModeStatus_Right_X1 == 0 && double.TryParse(tbRightX1.Text, out double value))
             {
-                int distant = -Convert.ToInt32(Convert.ToDouble(tbRightX1.Text));
+                int distant = -Convert.ToInt32(value);
                 fixtureRight_X1.PointMove(distant, maxVel_card9016);
             }
         }
@@ -618,9 +618,9 @@ namespace 三电极熔接系统
         }
         private void btnRightDownX1_Click(object sender, EventArgs e)
         {
-            if (moveModeStatus_Right_X1 == 0)
+            if (moveModeStatus_Right_X1 == 0 && double.TryParse(tbRightX1.Text, out double value))
             {
-                int distant = Convert.ToInt32(Convert.ToDouble(tbRightX1.Text));
+                int distant = Convert.ToInt32(value);
                 fixtureRight_X1.PointMove(distant, maxVel_card9016);
             }
         }
@@ -653,9 +653,9 @@ namespace 三电极熔接系统
         }
         private void btnRightUpY1_Click(object sender, EventArgs e)
         {
-            if (moveModeStatus_Right_Y1 == 0)
+            if (moveModeStatus_Right_Y1 == 0 && double.TryParse(tbRightY1.Text, out double value))
             {
-                int distant = -Convert.ToInt32(Convert.ToDouble(tbRightY1.Text));
+                int distant = -Convert.ToInt32(value);
                 fixtureRight_Y1.PointMove(distant, maxVel_card9016);
             }
         }
@@ -675,9 +675,9 @@ namespace 三电极熔接系统
         }
         private void btnRightDownY1_Click(object sender, EventArgs e)
         {
-            if (moveModeStatus_Right_Y1 == 0)
+            if (moveModeStatus_Right_Y1 == 0 && double.TryParse(tbRightY1.Text, out double value))
             {
-                int distant = Convert.ToInt32(Convert.ToDouble(tbRightY1.Text));
+                int distant = Convert.ToInt32(value);
                 fixtureRight_Y1.PointMove(distant, maxVel_card9016);
             }
         }
@@ -712,17 +712,17 @@ namespace 三电极熔接系统
         }
         private void btnArcLeft_Click(object sender, EventArgs e)
         {
-            if (moveModeStatus_Arc == 0)
+            if (moveModeStatus_Arc == 0 && double.TryParse(tbArcDist.Text, out double value))
             {
-                double distant = -Convert.ToDouble(tbArcDist.Text);
+                double distant = -value;
                 axisHeater_Z.PointMove(distant);
             }
         }
         private void btnArcRight_Click(object sender, EventArgs e)
         {
-            if (moveModeStatus_Arc == 0)
+            if (moveModeStatus_Arc == 0 && double.TryParse(tbArcDist.Text, out double value))
             {
-                double distant = Convert.ToDouble(tbArcDist.Text);
+                double distant = value;
                 axisHeater_Z.PointMove(distant);
             }
         }

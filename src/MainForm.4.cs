@@ -289,11 +289,10 @@ namespace 三电极熔接系统
 
         private void btnMerge_Click(object sender, EventArgs e)
         {
-            // Moves are issued only when neither fixture Z axis is moving. Otherwise the click is
-            // ignored.
-            if (!axisFixtureLeft.MoveStatus && !axisFixtureRight.MoveStatus)
+            // Moves are issued only when neither fixture Z axis is moving and the distance is a
+            // number. Otherwise the click is ignored.
+            if (!axisFixtureLeft.MoveStatus && !axisFixtureRight.MoveStatus && double.TryParse(tbDist.Text, out double dist))
             {
-                var dist = Convert.ToDouble(tbDist.Text);
                 // Both axes get -dist here. Separate uses +dist for both, and the left/right
                 // buttons give the axes opposite signs.
                 axisFixtureLeft.PointMove(-dist, 0);
@@ -303,9 +302,8 @@ namespace 三电极熔接系统
 
         private void btnSeparate_Click(object sender, EventArgs e)
         {
-            if (!axisFixtureLeft.MoveStatus && !axisFixtureRight.MoveStatus)
+            if (!axisFixtureLeft.MoveStatus && !axisFixtureRight.MoveStatus && double.TryParse(tbDist.Text, out double dist))
             {
-                var dist = Convert.ToDouble(tbDist.Text);
                 axisFixtureLeft.PointMove(dist, 0);
                 axisFixtureRight.PointMove(dist, 0);
             }
@@ -313,10 +311,8 @@ namespace 三电极熔接系统
 
         private void btnAllLeft_Click(object sender, EventArgs e)
         {
-            if (!axisFixtureLeft.MoveStatus && !axisFixtureRight.MoveStatus)
+            if (!axisFixtureLeft.MoveStatus && !axisFixtureRight.MoveStatus && double.TryParse(tbDist.Text, out double dist))
             {
-
-                var dist = Convert.ToDouble(tbDist.Text);
                 axisFixtureLeft.PointMove(dist, 0);
                 axisFixtureRight.PointMove(-dist, 0);
             }
@@ -324,9 +320,8 @@ namespace 三电极熔接系统
 
         private void btnAllRight_Click(object sender, EventArgs e)
         {
-            if (!axisFixtureLeft.MoveStatus && !axisFixtureRight.MoveStatus)
+            if (!axisFixtureLeft.MoveStatus && !axisFixtureRight.MoveStatus && double.TryParse(tbDist.Text, out double dist))
             {
-                var dist = Convert.ToDouble(tbDist.Text);
                 axisFixtureLeft.PointMove(-dist, 0);
                 axisFixtureRight.PointMove(dist, 0);
             }

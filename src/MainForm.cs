@@ -760,9 +760,12 @@ namespace 三电极熔接系统
         */
         private void btnChangeWGXInterval_Click(object sender, EventArgs e)
         {
-            // Non-numeric or empty text throws FormatException and leaves the interval unchanged.
+            // Non-numeric or empty text leaves the interval unchanged.
             // Like the check boxes, this value reaches disk only in Form1_FormClosing.
-            manualPara.wgxInterval = Convert.ToInt32(txtWGXInterval.Text);
+            if (int.TryParse(txtWGXInterval.Text, out int interval))
+            {
+                manualPara.wgxInterval = interval;
+            }
         }
 
         /* 选中【未过心自动移动】

@@ -47,6 +47,21 @@ namespace 三电极熔接系统.Tests
             }
         }
 
+        /* 文本框暂时换成 text 时执行 action，之后恢复为 100（在界面线程里调用） */
+        private bool WithText(string[] boxes, string text, Action action)
+        {
+            try
+            {
+                Array.ForEach(boxes, b => Get<TextBox>(b).Text = text);
+                action();
+                return true;
+            }
+            finally
+            {
+                Array.ForEach(boxes, b => Get<TextBox>(b).Text = "100");
+            }
+        }
+
         private static int[] Positions(params AxisControl[] axes)
         {
             return TestUi.Run(() => axes.Select(a => a.Position).ToArray());
@@ -109,8 +124,10 @@ namespace 三电极熔接系统.Tests
                 Assert.True(DeviceFixture.WaitIdle());
                 int[] start = Positions(axes);
 
-                // 点动：按下/松开不动，单击走文本框的距离
+                // 点动：按下/松开不动，距离不是数字时单击也不动，单击走文本框的距离
                 Assert.True(TestUi.Run(() => { Mouse("MouseDown", ups.Concat(downs).ToArray()); Mouse("MouseUp", ups.Concat(downs).ToArray()); return axes.All(a => !a.MoveStatus); }));
+                string[] boxes = { "tbLeftZ", "tbLeftX", "tbLeftY", "tbLeftX1", "tbLeftY1", "tbRightZ", "tbRightX", "tbRightY", "tbRightX1", "tbRightY1", "tbArcDist" };
+                Assert.True(TestUi.Run(() => WithText(boxes, "", () => Press(ups.Concat(downs).ToArray())) && axes.All(a => !a.MoveStatus)));
                 TestUi.Run(() => Press(ups));
                 Assert.True(DeviceFixture.WaitIdle());
                 Assert.Equal(start.Zip(step, (s, d) => s + d), Positions(axes));
@@ -163,7 +180,8 @@ namespace 三电极熔接系统.Tests
                 Assert.Equal(new[] { start[0] + l, start[1] + r }, Positions(left, right));
             }
 
-            // 任一 Z 轴运动中时不理会
+            // 距离不是数字时、任一 Z 轴运动中时不理会
+            TestUi.Run(() => WithText(new[] { "tbDist" }, "一百", () => Press("btnMerge")));
             TestUi.Run(() => { left.PointMove(100); Press("btnMerge"); });
             Assert.True(DeviceFixture.WaitIdle());
             TestUi.Run(() => { right.PointMove(100); Press("btnAllLeft"); });
