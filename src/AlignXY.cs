@@ -10,7 +10,7 @@ namespace 三电极熔接系统
             CommandName = "XY 对齐";
         }
         /// <summary>
-        /// Starts left and right XY alignment, then waits only for the right X and Y axes to stop.
+        /// Starts left and right XY alignment, then waits for the X and Y axes of both sides to stop.
         /// </summary>
         public override void Excute()
         {
@@ -19,7 +19,8 @@ namespace 三电极熔接系统
             MainForm.RightAlignXY(500);
             while (true)
             {
-                if (MainForm.fixtureRight_Y.MoveStatus == false && MainForm.fixtureRight_X.MoveStatus == false)
+                if (MainForm.fixtureRight_Y.MoveStatus == false && MainForm.fixtureRight_X.MoveStatus == false
+                    && MainForm.fixtureLeft_Y.MoveStatus == false && MainForm.fixtureLeft_X.MoveStatus == false)
                 {
                     break;
                 }

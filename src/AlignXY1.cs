@@ -7,8 +7,8 @@ namespace 三电极熔接系统
             CommandName = "XYθ 对齐";
         }
         /// <summary>
-        /// Same as AlignXY with the XYθ routines. Completion is judged from the right X1 and Y1
-        /// axes only.
+        /// Same as AlignXY with the XYθ routines. It waits for X1 and Y1 of both sides, and for X
+        /// and Y, which the routines also move when alignMode is not 0.
         /// </summary>
         public override void Excute()
         {
@@ -17,7 +17,10 @@ namespace 三电极熔接系统
             MainForm.RightAlignXY1(500);
             while (true)
             {
-                if (MainForm.fixtureRight_Y1.MoveStatus == false && MainForm.fixtureRight_X1.MoveStatus == false)
+                if (MainForm.fixtureRight_Y1.MoveStatus == false && MainForm.fixtureRight_X1.MoveStatus == false
+                    && MainForm.fixtureLeft_Y1.MoveStatus == false && MainForm.fixtureLeft_X1.MoveStatus == false
+                    && MainForm.fixtureRight_Y.MoveStatus == false && MainForm.fixtureRight_X.MoveStatus == false
+                    && MainForm.fixtureLeft_Y.MoveStatus == false && MainForm.fixtureLeft_X.MoveStatus == false)
                 {
                     break;
                 }

@@ -86,13 +86,13 @@ namespace 三电极熔接系统
             leftPosZ[0] = MainForm.leftPos_X[0];
             leftPosX[0] = MainForm.leftPos_X[1];
             leftPosY[1] = MainForm.leftPos_Y[1];
-            // Z gets a relative move: (target − current) / 1000, sign flipped for the left fixture
-            // only. E.g. target 1500, current 500 gives −1 here but +1 on the right.
-            double deltLeftPositionZ = -(LeftPositionZ - leftPosZ[0]) / 1000;
-            int deltLeftPositionX = Convert.ToInt32((LeftPositionX - leftPosX[0]) * MainForm.distToPos);
+            // Z gets a relative move: target − current, sign flipped for the left fixture only.
+            // E.g. target 1500, current 500 gives −1000 here but +1000 on the right.
+            double deltLeftPositionZ = -(LeftPositionZ - leftPosZ[0]);
+            int deltLeftPositionX = Convert.ToInt32(LeftPositionX - leftPosX[0]);
             // Left Y is current minus target, the reverse of right Y. Convert.ToInt32 rounds
             // halves to even, so 2.5 becomes 2.
-            int deltLeftPositionY = Convert.ToInt32((leftPosY[1] - LeftPositionY) * MainForm.distToPos);
+            int deltLeftPositionY = Convert.ToInt32(leftPosY[1] - LeftPositionY);
 
 
             //右夹具当前位置
@@ -102,9 +102,9 @@ namespace 三电极熔接系统
             RightPosZ[0] = MainForm.rightPos_X[0];
             RightPosX[0] = MainForm.rightPos_X[1];
             RightPosY[1] = MainForm.rightPos_Y[1];
-            double deltRightPositionZ = (RightPositionZ - RightPosZ[0]) / 1000;
-            int deltRightPositionX = Convert.ToInt32((RightPositionX - RightPosX[0]) * MainForm.distToPos );
-            int deltRightPositionY = Convert.ToInt32((RightPositionY - RightPosY[1] )* MainForm.distToPos);
+            double deltRightPositionZ = RightPositionZ - RightPosZ[0];
+            int deltRightPositionX = Convert.ToInt32(RightPositionX - RightPosX[0]);
+            int deltRightPositionY = Convert.ToInt32(RightPositionY - RightPosY[1]);
 
             //暂存夹具Z轴速度
             double maxVel = MainForm.axisFixtureLeft.MaxVel;

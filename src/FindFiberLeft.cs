@@ -16,7 +16,7 @@ namespace 三电极熔接系统
         /// </summary>
         public override void Excute()
         {
-            MainForm.axisFixtureLeft.JogMove(-1, MainForm.motorParameter.MaxSpaceVel);
+            MainForm.axisFixtureLeft.JogMove(-1, MainForm.motorParameter.FindFiberVel);
             while (true)
             {
                 if (MainForm.cameraPreview_X.fCount == 2)
@@ -34,8 +34,8 @@ namespace 三电极熔接系统
             System.Threading.Thread.Sleep(1000);
             //纤芯在左视野
             double fiberPos = MainForm.manualPara.CountPhysicalSize(MainForm.cameraPreview_X.fiberLeft[0]);
-            // Divided by 1000: fiberPos -150 gives +0.05, and at -200 the move is zero.
-            double distance = 0 - (-200 - fiberPos) / 1000;
+            // In µm, as the Z axes move: fiberPos -150 gives +50, and at -200 the move is zero.
+            double distance = 0 - (-200 - fiberPos);
             MainForm.axisFixtureLeft.PointMove(distance, MainForm.axisFixtureLeft.MaxVel);
             // Blocks with no timeout until the left axis is idle.
             while (true)

@@ -32,10 +32,17 @@ namespace 三电极熔接系统
             }
             System.Threading.Thread.Sleep(1000);
             double fiberPos = MainForm.manualPara.CountPhysicalSize(MainForm.cameraPreview_X.fiberRight[0]);
-            // Target is +200: fiberPos 150 gives (200 - 150) / 1000 = 0.05.
-            double distance = (200 - fiberPos) / 1000;
-            // The move is started but not waited for.
+            // Target is +200 µm: fiberPos 150 gives 200 - 150 = 50.
+            double distance = 200 - fiberPos;
             MainForm.axisFixtureRight.PointMove(distance, MainForm.axisFixtureRight.MaxVel);
+            while (true)
+            {
+                if (MainForm.axisFixtureRight.MoveStatus == false)
+                {
+                    break;
+                }
+                System.Threading.Thread.Sleep(100);
+            }
         }
     }
 }

@@ -173,13 +173,13 @@ namespace 三电极熔接系统
             double[] standardY = new double[2];
             standardY[0] = MainForm.leftPos_Y[0];
             standardY[1] = MainForm.leftPos_Y[1];
-            // Index 0 of leftPos_X is the Z reference and index 1 the X reference. For example,
-            // PositionZ 1500 with reference 500 gives -(1000)/1000 = -1.0.
-            double posi_Z = (-1) * (PositionZ - standardX[0]) / 1000;
-            // Offsets are scaled by distToPos and rounded to int. Convert.ToInt32 rounds halves to
-            // even and throws OverflowException outside the int range.
-            int posi_X = (-1) * Convert.ToInt32((PositionX - standardX[1]) * MainForm.distToPos);
-            int posi_Y = Convert.ToInt32((PositionY - standardY[1]) * MainForm.distToPos);
+            // Index 0 of leftPos_X is the Z reference and index 1 the X reference, in µm as the
+            // axes move. For example, PositionZ 1500 with reference 500 gives -1000.
+            double posi_Z = (-1) * (PositionZ - standardX[0]);
+            // Offsets are rounded to int. Convert.ToInt32 rounds halves to even and throws
+            // OverflowException outside the int range.
+            int posi_X = (-1) * Convert.ToInt32(PositionX - standardX[1]);
+            int posi_Y = Convert.ToInt32(PositionY - standardY[1]);
             double maxVel_Z = MainForm.axisFixtureLeft.MaxVel;
             // The Z speed cap drops to 50 for this move. It is restored only after all three axes
             // stop, so an exception before then leaves it at 50.
@@ -217,9 +217,9 @@ namespace 三电极熔接系统
             double[] standardY = new double[2];
             standardY[0] = MainForm.rightPos_Y[0];
             standardY[1] = MainForm.rightPos_Y[1];
-            // The right fixture's Z sign is the mirror of the left: the same offset divided by
-            // 1000 with no negation.
-            double posi_Z = (PositionZ - standardX[0]) / 1000;
+            // The right fixture's Z sign is the mirror of the left: the same offset with no
+            // negation.
+            double posi_Z = PositionZ - standardX[0];
             int posi_X = (-1) * Convert.ToInt32((PositionX - standardX[1]));
             int posi_Y = Convert.ToInt32((PositionY - standardY[1]));
             // The right fixture's old Z speed cap is saved before it drops to 50 and restored only

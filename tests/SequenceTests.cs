@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -100,6 +102,15 @@ namespace 三电极熔接系统.Tests
             TestUi.Click(device.Form, name);
         }
 
+        /* 轴一秒内的平均速度(单位/秒) */
+        private static double Speed(AxisControl axis)
+        {
+            int from = axis.Position;
+            Stopwatch watch = Stopwatch.StartNew();
+            Thread.Sleep(1000);
+            return Math.Abs(axis.Position - from) / axis.DistToPos / watch.Elapsed.TotalSeconds;
+        }
+
         /* 偏移对齐一次的期望位置 (LeftAlignXY / RightAlignXY) */
         internal static int[] AfterAlignXY(int[] before, bool left = true, bool right = true)
         {
@@ -118,22 +129,26 @@ namespace 三电极熔接系统.Tests
         }
 
         /* alignMode 0 的角度对齐一次的期望位置 (角度限制在 ±0.1°) */
-        internal static int[] AfterAlignXY1(int[] before)
+        internal static int[] AfterAlignXY1(int[] before, bool right = true)
         {
             Func<double, double> rad = a => Math.Max(-0.1, Math.Min(0.1, a)) * Math.PI / 180;
             int[] expected = (int[])before.Clone();
             expected[4] += Pulses(Convert.ToInt32(69000 * Math.Tan(rad(MainForm.cameraPreview_X.angleLeft))), MainForm.fixtureLeft_X1);
             expected[5] += Pulses(-Convert.ToInt32(69000 * Math.Tan(rad(MainForm.cameraPreview_Y.angleLeft))), MainForm.fixtureLeft_Y1);
-            expected[8] += Pulses(-Convert.ToInt32(26500 * Math.Sin(rad(MainForm.cameraPreview_X.angleRight))), MainForm.fixtureRight_X1);
-            expected[9] += Pulses(-Convert.ToInt32(69000 * Math.Tan(rad(MainForm.cameraPreview_Y.angleRight))), MainForm.fixtureRight_Y1);
+            if (right)
+            {
+                expected[8] += Pulses(-Convert.ToInt32(26500 * Math.Sin(rad(MainForm.cameraPreview_X.angleRight))), MainForm.fixtureRight_X1);
+                expected[9] += Pulses(-Convert.ToInt32(69000 * Math.Tan(rad(MainForm.cameraPreview_Y.angleRight))), MainForm.fixtureRight_Y1);
+            }
             return expected;
         }
 
         /// <summary>
-        /// Job 16: each search jogs its clamp toward the centre while no fibre is seen, stops when
-        /// its fibre shows up and then sets the tip: the one-side searches by (±200 − tip) / 1000,
-        /// the both-side search stops the first clamp on its fibre, the second on both fibres, and
-        /// moves the tips to −200 and +200.
+        /// Job 16: each search jogs its clamp toward the centre at FindFiberVel while no fibre is
+        /// seen, stops when its fibre shows up and then sets the tip: the one-side searches move
+        /// by ±200 − tip and return when the clamp has stopped there, the both-side search stops
+        /// the first clamp on its fibre, the second on both fibres, and moves the tips to −200 and
+        /// +200.
         /// </summary>
         [Fact]
         public void FindFibreStopsEachClampOnItsFibreAndSetsTheTips()
@@ -147,21 +162,26 @@ namespace 三电极熔接系统.Tests
                 Show(device, null, null);
                 ClickOnItsPage("btnFindFiberLeft");
                 Assert.True(TestUi.WaitFor(() => left.Position < start[0] - 500));
+                Assert.InRange(Speed(left), 0.8 * MainForm.motorParameter.FindFiberVel, 1.2 * MainForm.motorParameter.FindFiberVel);
                 Show(device, 200, null);
                 Assert.True(TestUi.WaitFor(() => !left.MoveStatus), "left clamp stops on its fibre");
                 int stop = left.Position;
                 Assert.False(left.NegativeStatus);
-                int tip = Pulses((200 + MainForm.manualPara.CountPhysicalSize(MainForm.cameraPreview_X.fiberLeft[0])) / 1000, left);
+                int tip = Pulses(200 + MainForm.manualPara.CountPhysicalSize(MainForm.cameraPreview_X.fiberLeft[0]), left);
                 AssertPositions(start.Select((p, i) => i == 0 ? stop + tip : p).ToArray());
 
                 int[] before = Positions();
                 Show(device, null, null);
                 ClickOnItsPage("btnFindFiberRight");
                 Assert.True(TestUi.WaitFor(() => right.Position < before[1] - 500));
+                Assert.InRange(Speed(right), 0.8 * MainForm.motorParameter.FindFiberVel, 1.2 * MainForm.motorParameter.FindFiberVel);
                 Show(device, null, -200);
                 Assert.True(TestUi.WaitFor(() => !right.MoveStatus), "right clamp stops on its fibre");
                 stop = right.Position;
-                tip = Pulses((200 - MainForm.manualPara.CountPhysicalSize(MainForm.cameraPreview_X.fiberRight[0])) / 1000, right);
+                FieldInfo runThread = typeof(MainForm).GetField("runThread", BindingFlags.Instance | BindingFlags.NonPublic);
+                Assert.True(TestUi.WaitFor(() => !((Thread)runThread.GetValue(device.Form)).IsAlive));
+                Assert.False(right.MoveStatus, "the search returns once the tip is set");
+                tip = Pulses(200 - MainForm.manualPara.CountPhysicalSize(MainForm.cameraPreview_X.fiberRight[0]), right);
                 AssertPositions(before.Select((p, i) => i == 1 ? stop + tip : p).ToArray());
 
                 before = Positions();

@@ -45,9 +45,9 @@ namespace 三电极熔接系统.Tests
 
         /// <summary>
         /// The advance steps push the clamps by their distance (left toward negative Z); the
-        /// fibre-position steps move Z by (target − tip) / 1000 and X/Y by the target minus the
-        /// measured offset as each class computes it; SetSpace repeats its move from the measured
-        /// tips and stands still when they already sit at ±Space/2.
+        /// fibre-position steps move Z by target − tip and X/Y by the target minus the measured
+        /// offset, in µm with each class's signs; SetSpace repeats its move from the measured tips
+        /// and stands still when they already sit at ±Space/2.
         /// </summary>
         [Fact]
         public void AdvanceAndPositionStepsMoveTheClampsFromTheMeasuredFibres()
@@ -61,16 +61,15 @@ namespace 三电极熔接系统.Tests
                 Step(new AdvanceRight { MoveDist = 5, MoveSpeed = 100 }, (RZ, 5));
                 Step(new AdvanceDouble { LeftMoveDist = 3, LeftMoveSpeed = 100, RightMoveDist = 4, RightMoveSpeed = 100 }, (LZ, -3), (RZ, 4));
 
-                double d = MainForm.distToPos;
                 double lz = MainForm.leftPos_X[0], lx = MainForm.leftPos_X[1], ly = MainForm.leftPos_Y[1];
                 double rz = MainForm.rightPos_X[0], rx = MainForm.rightPos_X[1], ry = MainForm.rightPos_Y[1];
-                Step(new LeftFiberPosition { PositionZ = 980, PositionX = -3, PositionY = -2 },
-                    (LZ, -(980 - lz) / 1000), (LX, -Convert.ToInt32((-3 - lx) * d)), (LY, Convert.ToInt32((-2 - ly) * d)));
-                Step(new RightFiberPosition { PositionZ = 1020, PositionX = -3, PositionY = -2 },
-                    (RZ, (1020 - rz) / 1000), (RX, -Convert.ToInt32(-3 - rx)), (RY, Convert.ToInt32(-2 - ry)));
-                Step(new DoublePosition { LeftPositionZ = 980, LeftPositionX = -3, LeftPositionY = -2, RightPositionZ = 1020, RightPositionX = -3, RightPositionY = -2 },
-                    (LZ, -(980 - lz) / 1000), (LX, Convert.ToInt32((-3 - lx) * d)), (LY, Convert.ToInt32((ly + 2) * d)),
-                    (RZ, (1020 - rz) / 1000), (RX, Convert.ToInt32((-3 - rx) * d)), (RY, Convert.ToInt32((-2 - ry) * d)));
+                Step(new LeftFiberPosition { PositionZ = -30, PositionX = -3, PositionY = -2 },
+                    (LZ, -(-30 - lz)), (LX, -Convert.ToInt32(-3 - lx)), (LY, Convert.ToInt32(-2 - ly)));
+                Step(new RightFiberPosition { PositionZ = 30, PositionX = -3, PositionY = -2 },
+                    (RZ, 30 - rz), (RX, -Convert.ToInt32(-3 - rx)), (RY, Convert.ToInt32(-2 - ry)));
+                Step(new DoublePosition { LeftPositionZ = -30, LeftPositionX = -3, LeftPositionY = -2, RightPositionZ = 30, RightPositionX = -3, RightPositionY = -2 },
+                    (LZ, -(-30 - lz)), (LX, Convert.ToInt32(-3 - lx)), (LY, Convert.ToInt32(ly + 2)),
+                    (RZ, 30 - rz), (RX, Convert.ToInt32(-3 - rx)), (RY, Convert.ToInt32(-2 - ry)));
                 // The Z speed caps the position steps lower are back.
                 Assert.Equal(maxVelLeft, MainForm.axisFixtureLeft.MaxVel);
                 Assert.Equal(maxVelRight, MainForm.axisFixtureRight.MaxVel);
@@ -157,8 +156,8 @@ namespace 三电极熔接系统.Tests
         }
 
         /// <summary>
-        /// AlignXY and AlignXY1 run one offset and one tilt correction; Align, with the angles
-        /// already within ±0.05°, runs its five offset passes.
+        /// AlignXY and AlignXY1 run one offset and one tilt correction and return when both sides
+        /// have stopped; Align, with the angles already within ±0.05°, runs its five offset passes.
         /// </summary>
         [Fact]
         public void AlignStepsMoveByTheImageOffsetsAndTilt()
@@ -173,6 +172,14 @@ namespace 三电极熔接系统.Tests
                 expected = AfterAlignXY1(Positions());
                 new AlignXY1().Excute();
                 AssertPositions(expected);
+
+                Show(device, -39.5f, null, 10.5f, 0.3f);
+                expected = AfterAlignXY(Positions(), right: false);
+                new AlignXY().Excute();
+                Assert.Equal(expected, Positions());
+                expected = AfterAlignXY1(Positions(), right: false);
+                new AlignXY1().Excute();
+                Assert.Equal(expected, Positions());
 
                 Show(device, -39.5f, 40.5f, 10.5f);
                 expected = Positions();
