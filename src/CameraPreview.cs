@@ -386,9 +386,10 @@ namespace 三电极熔接系统
 
         private void CameraPreview_MouseMove(object sender, MouseEventArgs e)
         {
-            // Each move creates a new Graphics for the control under the mouse and claims drawText
-            // for this axis. For a headText of X or Y the check below therefore passes. The Draw*
-            // helpers paint through this static g.
+            // Each move disposes the last Graphics, creates a new one for the control under the
+            // mouse and claims drawText for this axis. For a headText of X or Y the check below
+            // therefore passes. The Draw* helpers paint through this static g.
+            g?.Dispose();
             if (headText == "X")
             {
                 g = MainForm.cameraPreview_X.CreateGraphics();
@@ -881,8 +882,9 @@ namespace 三电极熔接系统
                 // space, so in the flipped space the vertical offset becomes -oftY; that is why
                 // oftY1 is used below instead of oftY.
                 gs.ScaleTransform(1, -1);//从左到右-X轴,从下到上--Y轴
+                int oldMinY = minY;
                 minY = 0 - maxY;
-                maxY = 0 - minY;
+                maxY = 0 - oldMinY;
                 if (MainForm.manualPara.checkWGX)
                 {
                     for (int i = minX; i <= maxX; i++)

@@ -108,6 +108,7 @@ namespace 三电极熔接系统
 
             //暂存夹具Z轴速度
             double maxVel = MainForm.axisFixtureLeft.MaxVel;
+            double maxVelRight = MainForm.axisFixtureRight.MaxVel;
             int spd = 50;
 
             //设置左夹具速度
@@ -136,7 +137,7 @@ namespace 三电极熔接系统
                         && (!MainForm.fixtureLeft_Y.MoveStatus) && (!MainForm.fixtureLeft_X.MoveStatus))
                 {
                     MainForm.axisFixtureLeft.MaxVel = maxVel;
-                    MainForm.axisFixtureRight.MaxVel = maxVel;
+                    MainForm.axisFixtureRight.MaxVel = maxVelRight;
                     return;
                 }
                 else

@@ -915,11 +915,11 @@ namespace 三电极熔接系统
                 }
                 Thread.Sleep(1000);
                 // After both stop, each holder backs off by 100, and its position is stored as a
-                // distance by dividing by DistToPos.
+                // distance by dividing by its DistToPos.
                 axisFixtureLeft.PointMove(-100);
                 axisFixtureRight.PointMove(-100);
                 maxPos_left = axisFixtureLeft.Position / axisFixtureLeft.DistToPos;
-                maxPos_right = axisFixtureRight.Position / axisFixtureLeft.DistToPos;
+                maxPos_right = axisFixtureRight.Position / axisFixtureRight.DistToPos;
                 spliceMessage += "最大间距完成\r\n";
             });
             runThread.Start();

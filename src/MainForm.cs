@@ -431,8 +431,15 @@ namespace 三电极熔接系统
 
             File.Copy(tempPath, manualParameterPath, true);
             // The position thread reads the previews, so it is aborted before they stop and before
-            // the cameras are disposed.
+            // the cameras are disposed. The port and limit timers and a running sequence end here
+            // too.
             countPositionThread.Abort();
+            timerGetPortData.Stop();
+            timerLimit.Stop();
+            if (runThread != null && runThread.IsAlive)
+            {
+                runThread.Abort();
+            }
             if (camera_X != null)
             {
                 // Each preview is stopped before its camera is disposed.
@@ -463,10 +470,10 @@ namespace 三电极熔接系统
                 }
                 if (!spControl.IsOpen)
                 {
-                    // The port is opened only when at least two ports are listed; with one or
-                    // none, the "no motor port" message is shown. Either way, initialisation
-                    // continues below with the port possibly closed.
-                    if (SerialPort.GetPortNames().Length > 1)
+                    // The port is opened when it is listed; with no port at all, the "no motor
+                    // port" message is shown. Either way, initialisation continues below with the
+                    // port possibly closed.
+                    if (SerialPort.GetPortNames().Length > 0)
                     {
                         if (SerialPort.GetPortNames().Contains(portName))
                         {

@@ -27,7 +27,7 @@ namespace 三电极熔接系统
             for (int i = 0; i < ExcuteCount; i++)
             {
                 // Example: Space 20 gives targets -10 and 10, and leftFiber -15 gives distance_L
-                // 5.
+                // -5 (toward the centre, as the right side's rightFiber 15 gives -5).
                 double L_Fiber = -Space / 2;
                 double R_Fiber = Space / 2;
                 double leftFiber = MainForm.leftPos_X[0];
