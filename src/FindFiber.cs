@@ -70,8 +70,7 @@ namespace 三电极熔接系统
                                     //左边光纤已经找到了，从左边光纤图像位置估算光纤绝对位置，加上常数与200的差即为相对运动位置
                                     double standFiber= -200;
                                     double firstFiberPostion = MainForm.leftPos_X[0];
-                                    // leftPos -150 gives +50. The value is not divided by 1000 and
-                                    // goes to PointMove with speed 0.
+                                    // leftPos -150 gives +50 µm, moved at speed 0, that is MaxVel.
                                     double distancefirst = 0 - (standFiber - firstFiberPostion);
                                     MainForm.axisFixtureLeft.PointMove(distancefirst, 0);
                                     MainForm.axisFixtureRight.JogMove(-1, otherSpeed);
