@@ -12,19 +12,17 @@ namespace 三电极熔接系统
     {
       // The whole call is skipped, with nothing queued, while either right X or right Y is still
       // moving. Callers wait for idle before calling again.
-      bool flag = !MainForm.fixtureRight_X.MoveStatus && !MainForm.fixtureRight_Y.MoveStatus;
-      if (flag)
+      if (!MainForm.fixtureRight_X.MoveStatus && !MainForm.fixtureRight_Y.MoveStatus)
       {
         // Only the X-view camera's fiber count and side decide whether both axes move.
-        bool flag2 = MainForm.cameraPreview_X.fCount == 2 || MainForm.cameraPreview_X.leftOrRight == 1;
-        if (flag2)
+        if (MainForm.cameraPreview_X.fCount == 2 || MainForm.cameraPreview_X.leftOrRight == 1)
         {
           // Convert.ToInt32 rounds half to even (2.5 → 2, 3.5 → 4) and throws OverflowException
           // outside the int range. Each axis is commanded with the negated offset.
-          int num = Convert.ToInt32(0.0 - MainForm.rightPos_X[1]);
-          int num2 = Convert.ToInt32(0.0 - MainForm.rightPos_Y[1]);
-          MainForm.fixtureRight_X.PointMove(num, maxVel);
-          MainForm.fixtureRight_Y.PointMove(num2, maxVel);
+          int distant_X = Convert.ToInt32(-MainForm.rightPos_X[1]);
+          int distant_Y = Convert.ToInt32(-MainForm.rightPos_Y[1]);
+          MainForm.fixtureRight_X.PointMove(distant_X, maxVel);
+          MainForm.fixtureRight_Y.PointMove(distant_Y, maxVel);
         }
       }
     }
@@ -35,56 +33,43 @@ namespace 三电极熔接系统
     /// </summary>
     public static void LeftAlignXY1(double maxVel = 500.0)
     {
-      bool flag = !MainForm.fixtureLeft_X1.MoveStatus && !MainForm.fixtureLeft_Y1.MoveStatus;
-      if (flag)
+      if (!MainForm.fixtureLeft_X1.MoveStatus && !MainForm.fixtureLeft_Y1.MoveStatus)
       {
         // alignMode 0 corrects the angle with the X1 and Y1 axes only. Any other mode also moves
         // the X and Y fixtures by lengthFiberLeft·tan(angle).
-        bool flag2 = MainForm.manualPara.alignMode == 0;
-        if (flag2)
+        if (MainForm.manualPara.alignMode == 0)
         {
-          bool flag3 = MainForm.cameraPreview_X.fCount == 2 || MainForm.cameraPreview_X.leftOrRight == 0;
-          if (flag3)
+          if (MainForm.cameraPreview_X.fCount == 2 || MainForm.cameraPreview_X.leftOrRight == 0)
           {
-            double num = MainForm.cameraPreview_X.angleLeft;
-            double num2 = MainForm.cameraPreview_Y.angleLeft;
-            double num3 = 0.1;
-            bool flag4 = num > num3;
-            if (flag4)
+            double angle_X = MainForm.cameraPreview_X.angleLeft;
+            double angle_Y = MainForm.cameraPreview_Y.angleLeft;
+            double angleLimit = 0.1;
+            if (angle_X > angleLimit)
             {
-              num = num3;
+              angle_X = angleLimit;
             }
-            else
+            else if (angle_X < -angleLimit)
             {
-              bool flag5 = num < -num3;
-              if (flag5)
-              {
-                num = -num3;
-              }
+              angle_X = -angleLimit;
             }
-            bool flag6 = num2 > num3;
-            if (flag6)
+            if (angle_Y > angleLimit)
             {
-              num2 = num3;
+              angle_Y = angleLimit;
             }
-            else
+            else if (angle_Y < -angleLimit)
             {
-              bool flag7 = num2 < -num3;
-              if (flag7)
-              {
-                num2 = -num3;
-              }
+              angle_Y = -angleLimit;
             }
             // The angles are clamped to ±0.1° above, so each move is at most round(69000·tan 0.1°)
             // = round(120.4) = 120 in size.
-            double num4 = 69000.0;
-            double num5 = 69000.0;
-            double num6 = num4 * Math.Tan(num * Math.PI / 180.0);
-            double num7 = num5 * Math.Tan(num2 * Math.PI / 180.0);
-            int num8 = Convert.ToInt32(num6);
-            int num9 = 0 - Convert.ToInt32(num7);
-            MainForm.fixtureLeft_X1.PointMove(num8, maxVel);
-            MainForm.fixtureLeft_Y1.PointMove(num9, maxVel);
+            double armLength_X1 = 69000.0;
+            double armLength_Y1 = 69000.0;
+            double offset_X1 = armLength_X1 * Math.Tan(angle_X * Math.PI / 180.0);
+            double offset_Y1 = armLength_Y1 * Math.Tan(angle_Y * Math.PI / 180.0);
+            int distant_X1 = Convert.ToInt32(offset_X1);
+            int distant_Y1 = -Convert.ToInt32(offset_Y1);
+            MainForm.fixtureLeft_X1.PointMove(distant_X1, maxVel);
+            MainForm.fixtureLeft_Y1.PointMove(distant_Y1, maxVel);
           }
         }
         else
@@ -92,28 +77,28 @@ namespace 三电极熔接系统
           // Position is scaled by DistToPos before maxPos_left is subtracted, so maxPos_left is in
           // the scaled units. Example: scaled position 20000 and maxPos_left 30000 give
           // lengthFiberLeft = 95000 − 10000 = 85000.
-          double position = MainForm.axisFixtureLeft.Position / (double)MainForm.axisFixtureLeft.DistToPos;
+          double position = MainForm.axisFixtureLeft.Position / MainForm.axisFixtureLeft.DistToPos;
           // lengthFiberLeft is a shared static field and is rewritten on every call in this mode.
-          MainForm.lengthFiberLeft = 9.5E4 - Math.Abs(position - MainForm.maxPos_left);
-          double num10 = MainForm.cameraPreview_X.angleLeft;
-          double num11 = MainForm.cameraPreview_Y.angleLeft;
-          double num12 = 26500.0;
-          double num13 = 69000.0;
+          MainForm.lengthFiberLeft = maxLengthFiber - Math.Abs(position - MainForm.maxPos_left);
+          double angle_X = MainForm.cameraPreview_X.angleLeft;
+          double angle_Y = MainForm.cameraPreview_Y.angleLeft;
+          double armLength_X1 = 26500.0;
+          double armLength_Y1 = 69000.0;
           // There is no clamp in this branch. X1 uses 26500·sin and the fixture axes use
           // lengthFiberLeft·tan. Example: 0.05° with a length of 85000 gives X1 round(23.1) = 23
           // and X round(74.2) = 74.
-          double num14 = num12 * Math.Sin(num10 * Math.PI / 180.0);
-          double num15 = num13 * Math.Tan(num11 * Math.PI / 180.0);
-          double num16 = MainForm.lengthFiberLeft * Math.Tan(num10 * Math.PI / 180.0);
-          double num17 = MainForm.lengthFiberLeft * Math.Tan(num11 * Math.PI / 180.0);
-          int num18 = Convert.ToInt32(num14);
-          int num19 = 0 - Convert.ToInt32(num15);
-          int num20 = Convert.ToInt32(num16);
-          int num21 = 0 - Convert.ToInt32(num17);
-          MainForm.fixtureLeft_X1.PointMove(num18, maxVel);
-          MainForm.fixtureLeft_Y1.PointMove(num19, maxVel);
-          MainForm.fixtureLeft_X.PointMove(num20, MainForm.maxVel_card9016);
-          MainForm.fixtureLeft_Y.PointMove(num21, MainForm.maxVel_card9016);
+          double offset_X1 = armLength_X1 * Math.Sin(angle_X * Math.PI / 180.0);
+          double offset_Y1 = armLength_Y1 * Math.Tan(angle_Y * Math.PI / 180.0);
+          double offset_X = MainForm.lengthFiberLeft * Math.Tan(angle_X * Math.PI / 180.0);
+          double offset_Y = MainForm.lengthFiberLeft * Math.Tan(angle_Y * Math.PI / 180.0);
+          int distant_X1 = Convert.ToInt32(offset_X1);
+          int distant_Y1 = -Convert.ToInt32(offset_Y1);
+          int distant_X = Convert.ToInt32(offset_X);
+          int distant_Y = -Convert.ToInt32(offset_Y);
+          MainForm.fixtureLeft_X1.PointMove(distant_X1, maxVel);
+          MainForm.fixtureLeft_Y1.PointMove(distant_Y1, maxVel);
+          MainForm.fixtureLeft_X.PointMove(distant_X, MainForm.maxVel_card9016);
+          MainForm.fixtureLeft_Y.PointMove(distant_Y, MainForm.maxVel_card9016);
         }
       }
     }
@@ -123,54 +108,41 @@ namespace 三电极熔接系统
     /// </summary>
     public static void RightAlignXY1(double maxVel = 500.0)
     {
-      bool flag = !MainForm.fixtureRight_X1.MoveStatus && !MainForm.fixtureRight_Y1.MoveStatus;
-      if (flag)
+      if (!MainForm.fixtureRight_X1.MoveStatus && !MainForm.fixtureRight_Y1.MoveStatus)
       {
-        bool flag2 = MainForm.manualPara.alignMode == 0;
-        if (flag2)
+        if (MainForm.manualPara.alignMode == 0)
         {
-          bool flag3 = MainForm.cameraPreview_X.fCount == 2 || MainForm.cameraPreview_X.leftOrRight == 1;
-          if (flag3)
+          if (MainForm.cameraPreview_X.fCount == 2 || MainForm.cameraPreview_X.leftOrRight == 1)
           {
-            double num = MainForm.cameraPreview_X.angleRight;
-            double num2 = MainForm.cameraPreview_Y.angleRight;
-            double num3 = 0.1;
-            bool flag4 = num > num3;
-            if (flag4)
+            double angle_X = MainForm.cameraPreview_X.angleRight;
+            double angle_Y = MainForm.cameraPreview_Y.angleRight;
+            double angleLimit = 0.1;
+            if (angle_X > angleLimit)
             {
-              num = num3;
+              angle_X = angleLimit;
             }
-            else
+            else if (angle_X < -angleLimit)
             {
-              bool flag5 = num < -num3;
-              if (flag5)
-              {
-                num = -num3;
-              }
+              angle_X = -angleLimit;
             }
-            bool flag6 = num2 > num3;
-            if (flag6)
+            if (angle_Y > angleLimit)
             {
-              num2 = num3;
+              angle_Y = angleLimit;
             }
-            else
+            else if (angle_Y < -angleLimit)
             {
-              bool flag7 = num2 < -num3;
-              if (flag7)
-              {
-                num2 = -num3;
-              }
+              angle_Y = -angleLimit;
             }
             // The same ±0.1° clamp applies, but X uses 26500·sin: at 0.1° that is round(46.25) =
             // 46, negated below. Y is at most 120, also negated.
-            double num4 = 26500.0;
-            double num5 = 69000.0;
-            double num6 = num4 * Math.Sin(num * Math.PI / 180.0);
-            double num7 = num5 * Math.Tan(num2 * Math.PI / 180.0);
-            int num8 = 0 - Convert.ToInt32(num6);
-            int num9 = 0 - Convert.ToInt32(num7);
-            MainForm.fixtureRight_X1.PointMove(num8, maxVel);
-            MainForm.fixtureRight_Y1.PointMove(num9, maxVel);
+            double armLength_X1 = 26500.0;
+            double armLength_Y1 = 69000.0;
+            double offset_X1 = armLength_X1 * Math.Sin(angle_X * Math.PI / 180.0);
+            double offset_Y1 = armLength_Y1 * Math.Tan(angle_Y * Math.PI / 180.0);
+            int distant_X1 = -Convert.ToInt32(offset_X1);
+            int distant_Y1 = -Convert.ToInt32(offset_Y1);
+            MainForm.fixtureRight_X1.PointMove(distant_X1, maxVel);
+            MainForm.fixtureRight_Y1.PointMove(distant_Y1, maxVel);
           }
         }
         else
@@ -179,26 +151,26 @@ namespace 三电极熔接系统
           // Unlike the left side, the raw position difference is divided by DistToPos_Z here. So
           // maxPos_right is in the same units as axisFixtureRight.Position. Example: Position
           // 400000, maxPos_right 200000 and DistToPos_Z 10 give 95000 − 20000 = 75000.
-          MainForm.lengthFiberRight = 9.5E4 - Math.Abs(position - MainForm.maxPos_right) / MainForm.motorParameter.DistToPos_Z;
-          double num10 = MainForm.cameraPreview_X.angleRight;
-          double num11 = MainForm.cameraPreview_Y.angleRight;
-          double num12 = 26500.0;
-          double num13 = 69000.0;
-          double num14 = num12 * Math.Sin(num10 * Math.PI / 180.0);
-          double num15 = num13 * Math.Tan(num11 * Math.PI / 180.0);
-          double num16 = MainForm.lengthFiberRight * Math.Tan(num10 * Math.PI / 180.0);
-          double num17 = MainForm.lengthFiberRight * Math.Tan(num11 * Math.PI / 180.0);
-          int num18 = 0 - Convert.ToInt32(num14);
-          int num19 = 0 - Convert.ToInt32(num15);
-          int num20 = 0 - Convert.ToInt32(num16);
-          int num21 = Convert.ToInt32(num17);
+          MainForm.lengthFiberRight = maxLengthFiber - Math.Abs(position - MainForm.maxPos_right) / MainForm.motorParameter.DistToPos_Z;
+          double angle_X = MainForm.cameraPreview_X.angleRight;
+          double angle_Y = MainForm.cameraPreview_Y.angleRight;
+          double armLength_X1 = 26500.0;
+          double armLength_Y1 = 69000.0;
+          double offset_X1 = armLength_X1 * Math.Sin(angle_X * Math.PI / 180.0);
+          double offset_Y1 = armLength_Y1 * Math.Tan(angle_Y * Math.PI / 180.0);
+          double offset_X = MainForm.lengthFiberRight * Math.Tan(angle_X * Math.PI / 180.0);
+          double offset_Y = MainForm.lengthFiberRight * Math.Tan(angle_Y * Math.PI / 180.0);
+          int distant_X1 = -Convert.ToInt32(offset_X1);
+          int distant_Y1 = -Convert.ToInt32(offset_Y1);
+          int distant_X = -Convert.ToInt32(offset_X);
+          int distant_Y = Convert.ToInt32(offset_Y);
           // X1 and Y1 take the negated values, the same sign as in the alignMode 0 branch above.
-          MainForm.fixtureRight_X1.PointMove(num18, maxVel);
-          MainForm.fixtureRight_Y1.PointMove(num19, maxVel);
-          MainForm.fixtureRight_Y.PointMove(num21, MainForm.maxVel_card9016);
-          // num20 is negated twice, so right X gets +round(length·tan(angle X)) and right Y
+          MainForm.fixtureRight_X1.PointMove(distant_X1, maxVel);
+          MainForm.fixtureRight_Y1.PointMove(distant_Y1, maxVel);
+          MainForm.fixtureRight_Y.PointMove(distant_Y, MainForm.maxVel_card9016);
+          // distant_X is negated twice, so right X gets +round(length·tan(angle X)) and right Y
           // gets +round(length·tan(angle Y)). On the left side it is Y that is negated.
-          MainForm.fixtureRight_X.PointMove(0 - num20, MainForm.maxVel_card9016);
+          MainForm.fixtureRight_X.PointMove(-distant_X, MainForm.maxVel_card9016);
         }
       }
     }
@@ -218,37 +190,32 @@ namespace 三电极熔接系统
         ExcuteCount = 5.0
       };
       setSpace.Excute();
-      bool flag = false;
-      bool flag2 = MainForm.manualPara.alignMode == 0;
-      if (flag2)
+      bool alignReady = false;
+      if (MainForm.manualPara.alignMode == 0)
       {
         // This loop has no pass limit. It ends only when the checked angles are within ±0.05°,
         // inclusive.
         while (true)
         {
-          bool com1 = MainForm.cameraPreview_X.leftOrRight == 0 && MainForm.cameraPreview_Y.leftOrRight == 0;
-          if (com1)
+          if (MainForm.cameraPreview_X.leftOrRight == 0 && MainForm.cameraPreview_Y.leftOrRight == 0)
           {
-            flag = (MainForm.angleLeft_X <= 0.05 && MainForm.angleLeft_X >= -0.05 && MainForm.angleLeft_Y <= 0.05 && MainForm.angleLeft_Y >= -0.05);
+            alignReady = (MainForm.angleLeft_X <= 0.05 && MainForm.angleLeft_X >= -0.05 && MainForm.angleLeft_Y <= 0.05 && MainForm.angleLeft_Y >= -0.05);
           }
-          bool com2 = MainForm.cameraPreview_X.leftOrRight == 1 && MainForm.cameraPreview_Y.leftOrRight == 1;
-          if (com2)
+          if (MainForm.cameraPreview_X.leftOrRight == 1 && MainForm.cameraPreview_Y.leftOrRight == 1)
           {
-            flag = (MainForm.angleRight_X <= 0.05 && MainForm.angleRight_X >= -0.05 && MainForm.angleRight_Y <= 0.05 && MainForm.angleRight_Y >= -0.05);
+            alignReady = (MainForm.angleRight_X <= 0.05 && MainForm.angleRight_X >= -0.05 && MainForm.angleRight_Y <= 0.05 && MainForm.angleRight_Y >= -0.05);
           }
-          bool flag3 = MainForm.cameraPreview_X.fCount == 2 && MainForm.cameraPreview_Y.fCount == 2;
-          if (flag3)
+          if (MainForm.cameraPreview_X.fCount == 2 && MainForm.cameraPreview_Y.fCount == 2)
           {
             // This case is checked last so that, with two fibers in both views, it replaces any
-            // single-side result above. If no case matches, flag keeps its last value (false on
-            // the first pass) and the loop goes on.
-            flag = (MainForm.angleLeft_X <= 0.05 && MainForm.angleLeft_X >= -0.05
+            // single-side result above. If no case matches, alignReady keeps its last value
+            // (false on the first pass) and the loop goes on.
+            alignReady = (MainForm.angleLeft_X <= 0.05 && MainForm.angleLeft_X >= -0.05
               && MainForm.angleLeft_Y <= 0.05 && MainForm.angleLeft_Y >= -0.05
               && MainForm.angleRight_X <= 0.05 && MainForm.angleRight_X >= -0.05
               && MainForm.angleRight_Y <= 0.05 && MainForm.angleRight_Y >= -0.05);
           }
-          bool flag4 = flag;
-          if (flag4)
+          if (alignReady)
           {
             break;
           }
@@ -259,8 +226,7 @@ namespace 三电极熔接系统
           MainForm.RightAlignXY(MainForm.motorParameter.MaxVel_9016);
           while (true)
           {
-            bool flag5 = !MainForm.fixtureLeft_X.MoveStatus && !MainForm.fixtureLeft_Y.MoveStatus && !MainForm.fixtureRight_X.MoveStatus && !MainForm.fixtureRight_Y.MoveStatus;
-            if (flag5)
+            if (!MainForm.fixtureLeft_X.MoveStatus && !MainForm.fixtureLeft_Y.MoveStatus && !MainForm.fixtureRight_X.MoveStatus && !MainForm.fixtureRight_Y.MoveStatus)
             {
               break;
             }
@@ -271,8 +237,7 @@ namespace 三电极熔接系统
           MainForm.RightAlignXY(MainForm.motorParameter.MaxVel_9016);
           while (true)
           {
-            bool flag6 = !MainForm.fixtureLeft_X.MoveStatus && !MainForm.fixtureLeft_Y.MoveStatus && !MainForm.fixtureRight_X.MoveStatus && !MainForm.fixtureRight_Y.MoveStatus;
-            if (flag6)
+            if (!MainForm.fixtureLeft_X.MoveStatus && !MainForm.fixtureLeft_Y.MoveStatus && !MainForm.fixtureRight_X.MoveStatus && !MainForm.fixtureRight_Y.MoveStatus)
             {
               break;
             }
@@ -285,8 +250,7 @@ namespace 三电极熔接系统
           MainForm.RightAlignXY1(MainForm.motorParameter.MaxVel_9016);
           for (; ; )
           {
-            bool flag7 = !MainForm.fixtureLeft_X1.MoveStatus && !MainForm.fixtureLeft_Y1.MoveStatus && !MainForm.fixtureRight_X1.MoveStatus && !MainForm.fixtureRight_Y1.MoveStatus && !MainForm.fixtureLeft_X.MoveStatus && !MainForm.fixtureLeft_Y.MoveStatus && !MainForm.fixtureRight_X.MoveStatus && !MainForm.fixtureRight_Y.MoveStatus;
-            if (flag7)
+            if (!MainForm.fixtureLeft_X1.MoveStatus && !MainForm.fixtureLeft_Y1.MoveStatus && !MainForm.fixtureRight_X1.MoveStatus && !MainForm.fixtureRight_Y1.MoveStatus && !MainForm.fixtureLeft_X.MoveStatus && !MainForm.fixtureLeft_Y.MoveStatus && !MainForm.fixtureRight_X.MoveStatus && !MainForm.fixtureRight_Y.MoveStatus)
             {
               break;
             }
@@ -302,8 +266,7 @@ namespace 三电极熔接系统
           MainForm.RightAlignXY(MainForm.motorParameter.MaxVel_9016);
           for (; ; )
           {
-            bool flag8 = !MainForm.fixtureLeft_X.MoveStatus && !MainForm.fixtureLeft_Y.MoveStatus && !MainForm.fixtureRight_X.MoveStatus && !MainForm.fixtureRight_Y.MoveStatus;
-            if (flag8)
+            if (!MainForm.fixtureLeft_X.MoveStatus && !MainForm.fixtureLeft_Y.MoveStatus && !MainForm.fixtureRight_X.MoveStatus && !MainForm.fixtureRight_Y.MoveStatus)
             {
               break;
             }
@@ -314,8 +277,7 @@ namespace 三电极熔接系统
           MainForm.RightAlignXY(MainForm.motorParameter.MaxVel_9016);
           for (; ; )
           {
-            bool flag9 = !MainForm.fixtureLeft_X.MoveStatus && !MainForm.fixtureLeft_Y.MoveStatus && !MainForm.fixtureRight_X.MoveStatus && !MainForm.fixtureRight_Y.MoveStatus;
-            if (flag9)
+            if (!MainForm.fixtureLeft_X.MoveStatus && !MainForm.fixtureLeft_Y.MoveStatus && !MainForm.fixtureRight_X.MoveStatus && !MainForm.fixtureRight_Y.MoveStatus)
             {
               break;
             }
@@ -326,8 +288,7 @@ namespace 三电极熔接系统
           MainForm.RightAlignXY1(MainForm.motorParameter.MaxVel_9016);
           for (; ; )
           {
-            bool flag10 = !MainForm.fixtureLeft_X1.MoveStatus && !MainForm.fixtureLeft_Y1.MoveStatus && !MainForm.fixtureRight_X1.MoveStatus && !MainForm.fixtureRight_Y1.MoveStatus && !MainForm.fixtureLeft_X.MoveStatus && !MainForm.fixtureLeft_Y.MoveStatus && !MainForm.fixtureRight_X.MoveStatus && !MainForm.fixtureRight_Y.MoveStatus;
-            if (flag10)
+            if (!MainForm.fixtureLeft_X1.MoveStatus && !MainForm.fixtureLeft_Y1.MoveStatus && !MainForm.fixtureRight_X1.MoveStatus && !MainForm.fixtureRight_Y1.MoveStatus && !MainForm.fixtureLeft_X.MoveStatus && !MainForm.fixtureLeft_Y.MoveStatus && !MainForm.fixtureRight_X.MoveStatus && !MainForm.fixtureRight_Y.MoveStatus)
             {
               break;
             }
@@ -342,8 +303,7 @@ namespace 三电极熔接系统
           MainForm.RightAlignXY(MainForm.motorParameter.MaxVel_9016);
           for (; ; )
           {
-            bool flag11 = !MainForm.fixtureLeft_Y.MoveStatus && !MainForm.fixtureLeft_X.MoveStatus && !MainForm.fixtureRight_Y.MoveStatus && !MainForm.fixtureRight_X.MoveStatus;
-            if (flag11)
+            if (!MainForm.fixtureLeft_Y.MoveStatus && !MainForm.fixtureLeft_X.MoveStatus && !MainForm.fixtureRight_Y.MoveStatus && !MainForm.fixtureRight_X.MoveStatus)
             {
               break;
             }
@@ -359,27 +319,23 @@ namespace 三电极熔接系统
         while (true)
         {
           double range = 0.03;
-          bool com3 = MainForm.cameraPreview_X.leftOrRight == 0 && MainForm.cameraPreview_Y.leftOrRight == 0;
-          if (com3)
+          if (MainForm.cameraPreview_X.leftOrRight == 0 && MainForm.cameraPreview_Y.leftOrRight == 0)
           {
-            flag = (MainForm.angleLeft_X <= range && MainForm.angleLeft_X >= -range
+            alignReady = (MainForm.angleLeft_X <= range && MainForm.angleLeft_X >= -range
               && MainForm.angleLeft_Y <= range && MainForm.angleLeft_Y >= -range);
           }
-          bool com4 = MainForm.cameraPreview_X.leftOrRight == 1 && MainForm.cameraPreview_Y.leftOrRight == 1;
-          if (com4)
+          if (MainForm.cameraPreview_X.leftOrRight == 1 && MainForm.cameraPreview_Y.leftOrRight == 1)
           {
-            flag = (MainForm.angleRight_X <= range && MainForm.angleRight_X >= -range
+            alignReady = (MainForm.angleRight_X <= range && MainForm.angleRight_X >= -range
               && MainForm.angleRight_Y <= range && MainForm.angleRight_Y >= -range);
           }
-          bool flag12 = MainForm.cameraPreview_X.fCount == 2 && MainForm.cameraPreview_Y.fCount == 2;
-          if (flag12)
+          if (MainForm.cameraPreview_X.fCount == 2 && MainForm.cameraPreview_Y.fCount == 2)
           {
-            flag = (MainForm.angleLeft_X <= range && MainForm.angleLeft_X >= -range
+            alignReady = (MainForm.angleLeft_X <= range && MainForm.angleLeft_X >= -range
               && MainForm.angleLeft_Y <= range && MainForm.angleLeft_Y >= -range && MainForm.angleRight_X <= range && MainForm.angleRight_X >= -range
               && MainForm.angleRight_Y <= range && MainForm.angleRight_Y >= -range);
           }
-          bool flag13 = flag;
-          if (flag13)
+          if (alignReady)
           {
             break;
           }
@@ -387,8 +343,7 @@ namespace 三电极熔接系统
           MainForm.RightAlignXY(MainForm.motorParameter.MaxVel_9016);
           while (true)
           {
-            bool flag14 = !MainForm.fixtureLeft_X.MoveStatus && !MainForm.fixtureLeft_Y.MoveStatus && !MainForm.fixtureRight_X.MoveStatus && !MainForm.fixtureRight_Y.MoveStatus;
-            if (flag14)
+            if (!MainForm.fixtureLeft_X.MoveStatus && !MainForm.fixtureLeft_Y.MoveStatus && !MainForm.fixtureRight_X.MoveStatus && !MainForm.fixtureRight_Y.MoveStatus)
             {
               break;
             }
@@ -399,8 +354,7 @@ namespace 三电极熔接系统
           MainForm.RightAlignXY1(MainForm.motorParameter.MaxVel_9016);
           for (; ; )
           {
-            bool flag15 = !MainForm.fixtureLeft_X1.MoveStatus && !MainForm.fixtureLeft_Y1.MoveStatus && !MainForm.fixtureRight_X1.MoveStatus && !MainForm.fixtureRight_Y1.MoveStatus && !MainForm.fixtureLeft_X.MoveStatus && !MainForm.fixtureLeft_Y.MoveStatus && !MainForm.fixtureRight_X.MoveStatus && !MainForm.fixtureRight_Y.MoveStatus;
-            if (flag15)
+            if (!MainForm.fixtureLeft_X1.MoveStatus && !MainForm.fixtureLeft_Y1.MoveStatus && !MainForm.fixtureRight_X1.MoveStatus && !MainForm.fixtureRight_Y1.MoveStatus && !MainForm.fixtureLeft_X.MoveStatus && !MainForm.fixtureLeft_Y.MoveStatus && !MainForm.fixtureRight_X.MoveStatus && !MainForm.fixtureRight_Y.MoveStatus)
             {
               break;
             }
@@ -426,8 +380,7 @@ namespace 三电极熔接系统
         MainForm.RightAlignXY(MainForm.motorParameter.MaxVel_9016);
         while (true)
         {
-          bool flag16 = !MainForm.fixtureLeft_X.MoveStatus && !MainForm.fixtureLeft_Y.MoveStatus && !MainForm.fixtureRight_X.MoveStatus && !MainForm.fixtureRight_Y.MoveStatus;
-          if (flag16)
+          if (!MainForm.fixtureLeft_X.MoveStatus && !MainForm.fixtureLeft_Y.MoveStatus && !MainForm.fixtureRight_X.MoveStatus && !MainForm.fixtureRight_Y.MoveStatus)
           {
             break;
           }
@@ -440,8 +393,7 @@ namespace 三电极熔接系统
         MainForm.RightAlignXY1(maxVel);
         while (true)
         {
-          bool flag17 = !MainForm.fixtureLeft_X1.MoveStatus && !MainForm.fixtureLeft_Y1.MoveStatus && !MainForm.fixtureRight_X1.MoveStatus && !MainForm.fixtureRight_Y1.MoveStatus && !MainForm.fixtureLeft_X.MoveStatus && !MainForm.fixtureLeft_Y.MoveStatus && !MainForm.fixtureRight_X.MoveStatus && !MainForm.fixtureRight_Y.MoveStatus;
-          if (flag17)
+          if (!MainForm.fixtureLeft_X1.MoveStatus && !MainForm.fixtureLeft_Y1.MoveStatus && !MainForm.fixtureRight_X1.MoveStatus && !MainForm.fixtureRight_Y1.MoveStatus && !MainForm.fixtureLeft_X.MoveStatus && !MainForm.fixtureLeft_Y.MoveStatus && !MainForm.fixtureRight_X.MoveStatus && !MainForm.fixtureRight_Y.MoveStatus)
           {
             break;
           }
@@ -452,8 +404,7 @@ namespace 三电极熔接系统
         MainForm.RightAlignXY(MainForm.motorParameter.MaxVel_9016);
         while (true)
         {
-          bool flag18 = !MainForm.fixtureLeft_X.MoveStatus && !MainForm.fixtureLeft_Y.MoveStatus && !MainForm.fixtureRight_X.MoveStatus && !MainForm.fixtureRight_Y.MoveStatus;
-          if (flag18)
+          if (!MainForm.fixtureLeft_X.MoveStatus && !MainForm.fixtureLeft_Y.MoveStatus && !MainForm.fixtureRight_X.MoveStatus && !MainForm.fixtureRight_Y.MoveStatus)
           {
             break;
           }
@@ -467,31 +418,23 @@ namespace 三电极熔接系统
       for (int i = 0; i <= 20; i++)
       {
         double range = 0.2;
-        double num = 0.0;
-        double num2 = 0.0;
-        double num3 = 0.0;
-        double num4 = 0.0;
-        num = MainForm.manualPara.CountPhysicalSize((float)(0.0 - MainForm.cameraPreview_X.fiberLeft[1]));
-        num2 = MainForm.manualPara.CountPhysicalSize((float)(0.0 - MainForm.cameraPreview_Y.fiberLeft[1]));
-        num3 = MainForm.manualPara.CountPhysicalSize((float)(0.0 - MainForm.cameraPreview_X.fiberRight[1]));
-        num4 = MainForm.manualPara.CountPhysicalSize((float)(0.0 - MainForm.cameraPreview_Y.fiberRight[1]));
-        bool com5 = MainForm.cameraPreview_X.leftOrRight == 0 && MainForm.cameraPreview_Y.leftOrRight == 0;
-        if (com5)
+        double offsetLeft_X = MainForm.manualPara.CountPhysicalSize(-MainForm.cameraPreview_X.fiberLeft[1]);
+        double offsetLeft_Y = MainForm.manualPara.CountPhysicalSize(-MainForm.cameraPreview_Y.fiberLeft[1]);
+        double offsetRight_X = MainForm.manualPara.CountPhysicalSize(-MainForm.cameraPreview_X.fiberRight[1]);
+        double offsetRight_Y = MainForm.manualPara.CountPhysicalSize(-MainForm.cameraPreview_Y.fiberRight[1]);
+        if (MainForm.cameraPreview_X.leftOrRight == 0 && MainForm.cameraPreview_Y.leftOrRight == 0)
         {
-          flag = (Math.Abs(num) < range && Math.Abs(num2) < range);
+          alignReady = (Math.Abs(offsetLeft_X) < range && Math.Abs(offsetLeft_Y) < range);
         }
-        bool com6 = MainForm.cameraPreview_X.leftOrRight == 1 && MainForm.cameraPreview_Y.leftOrRight == 1;
-        if (com6)
+        if (MainForm.cameraPreview_X.leftOrRight == 1 && MainForm.cameraPreview_Y.leftOrRight == 1)
         {
-          flag = (Math.Abs(num3) < range && Math.Abs(num4) < range);
+          alignReady = (Math.Abs(offsetRight_X) < range && Math.Abs(offsetRight_Y) < range);
         }
-        bool flag19 = MainForm.cameraPreview_X.fCount == 2 && MainForm.cameraPreview_Y.fCount == 2;
-        if (flag19)
+        if (MainForm.cameraPreview_X.fCount == 2 && MainForm.cameraPreview_Y.fCount == 2)
         {
-          flag = (Math.Abs(num) < range && Math.Abs(num2) < range && Math.Abs(num3) < range && Math.Abs(num4) < range);
+          alignReady = (Math.Abs(offsetLeft_X) < range && Math.Abs(offsetLeft_Y) < range && Math.Abs(offsetRight_X) < range && Math.Abs(offsetRight_Y) < range);
         }
-        bool flag20 = flag;
-        if (flag20)
+        if (alignReady)
         {
           break;
         }
@@ -500,8 +443,7 @@ namespace 三电极熔接系统
         MainForm.RightAlignXY(maxVel);
         while (true)
         {
-          bool flag21 = !MainForm.fixtureLeft_Y.MoveStatus && !MainForm.fixtureLeft_X.MoveStatus && !MainForm.fixtureRight_Y.MoveStatus && !MainForm.fixtureRight_X.MoveStatus;
-          if (flag21)
+          if (!MainForm.fixtureLeft_Y.MoveStatus && !MainForm.fixtureLeft_X.MoveStatus && !MainForm.fixtureRight_Y.MoveStatus && !MainForm.fixtureRight_X.MoveStatus)
           {
             break;
           }
@@ -517,8 +459,8 @@ namespace 三电极熔接系统
     {
       // The position limit ±1 and the angle limit ±0.05° are exclusive, so a value of exactly 1 or
       // 0.05 stays blue.
-      int num = 1;
-      double num2 = 0.05;
+      int posLimit = 1;
+      double angleLimit = 0.05;
       // Colors are reset every tick, so a label stays red only while its value is out of range.
       this.lbLeftPosZ.ForeColor = Color.DodgerBlue;
       this.lbRightPosZ.ForeColor = Color.DodgerBlue;
@@ -532,31 +474,26 @@ namespace 三电极熔接系统
       this.lbAngleRightY.ForeColor = Color.DodgerBlue;
       // The X view fills the Z and X labels from elements [0] and [1] of the X-view positions. The
       // Y view below fills only the Y labels.
-      bool flag = MainForm.cameraPreview_X.fCount == 2;
-      if (flag)
+      if (MainForm.cameraPreview_X.fCount == 2)
       {
         this.lbLeftPosZ.Text = string.Format("{0}", MainForm.leftPos_X[0]);
-        bool flag2 = MainForm.leftPos_X[1] < (double)(-(double)num) || MainForm.leftPos_X[1] > (double)num;
-        if (flag2)
+        if (MainForm.leftPos_X[1] < -posLimit || MainForm.leftPos_X[1] > posLimit)
         {
           this.lbLeftPosX.ForeColor = Color.Red;
         }
         this.lbLeftPosX.Text = string.Format("{0}", MainForm.leftPos_X[1]);
-        bool flag3 = MainForm.angleLeft_X < -num2 || MainForm.angleLeft_X > num2;
-        if (flag3)
+        if (MainForm.angleLeft_X < -angleLimit || MainForm.angleLeft_X > angleLimit)
         {
           this.lbAngleLeftX.ForeColor = Color.Red;
         }
         this.lbAngleLeftX.Text = string.Format("{0}°", MainForm.angleLeft_X);
         this.lbRightPosZ.Text = string.Format("{0}", MainForm.rightPos_X[0]);
-        bool flag4 = MainForm.rightPos_X[1] < (double)(-(double)num) || MainForm.rightPos_X[1] > (double)num;
-        if (flag4)
+        if (MainForm.rightPos_X[1] < -posLimit || MainForm.rightPos_X[1] > posLimit)
         {
           this.lbRightPosX.ForeColor = Color.Red;
         }
         this.lbRightPosX.Text = string.Format("{0}", MainForm.rightPos_X[1]);
-        bool flag5 = MainForm.angleRight_X < -num2 || MainForm.angleRight_X > num2;
-        if (flag5)
+        if (MainForm.angleRight_X < -angleLimit || MainForm.angleRight_X > angleLimit)
         {
           this.lbAngleRightX.ForeColor = Color.Red;
         }
@@ -566,8 +503,7 @@ namespace 三电极熔接系统
       {
         // An fCount other than 0, 1 or 2 leaves the text from the previous tick, now shown in
         // blue.
-        bool flag6 = MainForm.cameraPreview_X.fCount == 0;
-        if (flag6)
+        if (MainForm.cameraPreview_X.fCount == 0)
         {
           this.lbLeftPosZ.Text = "无光纤!";
           this.lbLeftPosZ.ForeColor = Color.Red;
@@ -578,158 +514,128 @@ namespace 三电极熔接系统
           this.lbRightPosX.Text = "";
           this.lbAngleRightX.Text = "";
         }
-        else
+        else if (MainForm.cameraPreview_X.fCount == 1)
         {
-          bool flag7 = MainForm.cameraPreview_X.fCount == 1;
-          if (flag7)
+          // With one fiber, leftOrRight picks the side; any value other than 0 is shown as the
+          // right side.
+          if (MainForm.cameraPreview_X.leftOrRight == 0)
           {
-            // With one fiber, leftOrRight picks the side; any value other than 0 is shown as the
-            // right side.
-            bool flag8 = MainForm.cameraPreview_X.leftOrRight == 0;
-            if (flag8)
+            this.lbLeftPosZ.Text = string.Format("{0}", MainForm.leftPos_X[0]);
+            if (MainForm.leftPos_X[1] < -posLimit || MainForm.leftPos_X[1] > posLimit)
             {
-              this.lbLeftPosZ.Text = string.Format("{0}", MainForm.leftPos_X[0]);
-              bool flag9 = MainForm.leftPos_X[1] < (double)(-(double)num) || MainForm.leftPos_X[1] > (double)num;
-              if (flag9)
-              {
-                this.lbLeftPosX.ForeColor = Color.Red;
-              }
-              this.lbLeftPosX.Text = string.Format("{0}", MainForm.leftPos_X[1]);
-              bool flag10 = MainForm.angleLeft_X < -num2 || MainForm.angleLeft_X > num2;
-              if (flag10)
-              {
-                this.lbAngleLeftX.ForeColor = Color.Red;
-              }
-              this.lbAngleLeftX.Text = string.Format("{0}°", MainForm.angleLeft_X);
-              this.lbRightPosZ.Text = "无光纤!";
-              this.lbRightPosZ.ForeColor = Color.Red;
-              this.lbRightPosX.Text = "";
-              this.lbAngleRightX.Text = "";
+              this.lbLeftPosX.ForeColor = Color.Red;
             }
-            else
+            this.lbLeftPosX.Text = string.Format("{0}", MainForm.leftPos_X[1]);
+            if (MainForm.angleLeft_X < -angleLimit || MainForm.angleLeft_X > angleLimit)
             {
-              this.lbLeftPosZ.Text = "无光纤!";
-              this.lbLeftPosZ.ForeColor = Color.Red;
-              this.lbLeftPosX.Text = "";
-              this.lbAngleLeftX.Text = "";
-              this.lbRightPosZ.Text = string.Format("{0}", MainForm.rightPos_X[0]);
-              bool flag11 = MainForm.rightPos_X[1] < (double)(-(double)num) || MainForm.rightPos_X[1] > (double)num;
-              if (flag11)
-              {
-                this.lbRightPosX.ForeColor = Color.Red;
-              }
-              this.lbRightPosX.Text = string.Format("{0}", MainForm.rightPos_X[1]);
-              bool flag12 = MainForm.angleRight_X < -num2 || MainForm.angleRight_X > num2;
-              if (flag12)
-              {
-                this.lbAngleRightX.ForeColor = Color.Red;
-              }
-              this.lbAngleRightX.Text = string.Format("{0}°", MainForm.angleRight_X);
+              this.lbAngleLeftX.ForeColor = Color.Red;
             }
+            this.lbAngleLeftX.Text = string.Format("{0}°", MainForm.angleLeft_X);
+            this.lbRightPosZ.Text = "无光纤!";
+            this.lbRightPosZ.ForeColor = Color.Red;
+            this.lbRightPosX.Text = "";
+            this.lbAngleRightX.Text = "";
+          }
+          else
+          {
+            this.lbLeftPosZ.Text = "无光纤!";
+            this.lbLeftPosZ.ForeColor = Color.Red;
+            this.lbLeftPosX.Text = "";
+            this.lbAngleLeftX.Text = "";
+            this.lbRightPosZ.Text = string.Format("{0}", MainForm.rightPos_X[0]);
+            if (MainForm.rightPos_X[1] < -posLimit || MainForm.rightPos_X[1] > posLimit)
+            {
+              this.lbRightPosX.ForeColor = Color.Red;
+            }
+            this.lbRightPosX.Text = string.Format("{0}", MainForm.rightPos_X[1]);
+            if (MainForm.angleRight_X < -angleLimit || MainForm.angleRight_X > angleLimit)
+            {
+              this.lbAngleRightX.ForeColor = Color.Red;
+            }
+            this.lbAngleRightX.Text = string.Format("{0}°", MainForm.angleRight_X);
           }
         }
       }
-      bool flag13 = MainForm.cameraPreview_Y.fCount == 2;
-      if (flag13)
+      if (MainForm.cameraPreview_Y.fCount == 2)
       {
-        bool flag14 = MainForm.leftPos_Y[1] < (double)(-(double)num) || MainForm.leftPos_Y[1] > (double)num;
-        if (flag14)
+        if (MainForm.leftPos_Y[1] < -posLimit || MainForm.leftPos_Y[1] > posLimit)
         {
           this.lbLeftPosY.ForeColor = Color.Red;
         }
         this.lbLeftPosY.Text = string.Format("{0}", MainForm.leftPos_Y[1]);
-        bool flag15 = MainForm.angleLeft_Y < -num2 || MainForm.angleLeft_Y > num2;
-        if (flag15)
+        if (MainForm.angleLeft_Y < -angleLimit || MainForm.angleLeft_Y > angleLimit)
         {
           this.lbAngleLeftY.ForeColor = Color.Red;
         }
         this.lbAngleLeftY.Text = string.Format("{0}°", MainForm.angleLeft_Y);
-        bool flag16 = MainForm.rightPos_Y[1] < (double)(-(double)num) || MainForm.rightPos_Y[1] > (double)num;
-        if (flag16)
+        if (MainForm.rightPos_Y[1] < -posLimit || MainForm.rightPos_Y[1] > posLimit)
         {
           this.lbRightPosY.ForeColor = Color.Red;
         }
         this.lbRightPosY.Text = string.Format("{0}", MainForm.rightPos_Y[1]);
-        bool flag17 = MainForm.angleRight_Y < -num2 || MainForm.angleRight_Y > num2;
-        if (flag17)
+        if (MainForm.angleRight_Y < -angleLimit || MainForm.angleRight_Y > angleLimit)
         {
           this.lbAngleRightY.ForeColor = Color.Red;
         }
         this.lbAngleRightY.Text = string.Format("{0}°", MainForm.angleRight_Y);
       }
-      else
+      else if (MainForm.cameraPreview_Y.fCount == 0)
       {
-        bool flag18 = MainForm.cameraPreview_Y.fCount == 0;
-        if (flag18)
+        this.lbLeftPosY.Text = "无光纤!";
+        this.lbLeftPosY.ForeColor = Color.Red;
+        this.lbAngleLeftY.Text = "";
+        this.lbRightPosY.Text = "无光纤!";
+        this.lbRightPosY.ForeColor = Color.Red;
+        this.lbAngleRightY.Text = "";
+      }
+      else if (MainForm.cameraPreview_Y.fCount == 1)
+      {
+        if (MainForm.cameraPreview_Y.leftOrRight == 0)
         {
-          this.lbLeftPosY.Text = "无光纤!";
-          this.lbLeftPosY.ForeColor = Color.Red;
-          this.lbAngleLeftY.Text = "";
+          if (MainForm.leftPos_Y[1] < -posLimit || MainForm.leftPos_Y[1] > posLimit)
+          {
+            this.lbLeftPosY.ForeColor = Color.Red;
+          }
+          this.lbLeftPosY.Text = string.Format("{0}", MainForm.leftPos_Y[1]);
+          if (MainForm.angleLeft_Y < -angleLimit || MainForm.angleLeft_Y > angleLimit)
+          {
+            this.lbAngleLeftY.ForeColor = Color.Red;
+          }
+          this.lbAngleLeftY.Text = string.Format("{0}°", MainForm.angleLeft_Y);
           this.lbRightPosY.Text = "无光纤!";
           this.lbRightPosY.ForeColor = Color.Red;
           this.lbAngleRightY.Text = "";
         }
         else
         {
-          bool flag19 = MainForm.cameraPreview_Y.fCount == 1;
-          if (flag19)
+          this.lbLeftPosY.Text = "无光纤!";
+          this.lbLeftPosY.ForeColor = Color.Red;
+          this.lbAngleLeftY.Text = "";
+          if (MainForm.rightPos_Y[1] < -posLimit || MainForm.rightPos_Y[1] > posLimit)
           {
-            bool flag20 = MainForm.cameraPreview_Y.leftOrRight == 0;
-            if (flag20)
-            {
-              bool flag21 = MainForm.leftPos_Y[1] < (double)(-(double)num) || MainForm.leftPos_Y[1] > (double)num;
-              if (flag21)
-              {
-                this.lbLeftPosY.ForeColor = Color.Red;
-              }
-              this.lbLeftPosY.Text = string.Format("{0}", MainForm.leftPos_Y[1]);
-              bool flag22 = MainForm.angleLeft_Y < -num2 || MainForm.angleLeft_Y > num2;
-              if (flag22)
-              {
-                this.lbAngleLeftY.ForeColor = Color.Red;
-              }
-              this.lbAngleLeftY.Text = string.Format("{0}°", MainForm.angleLeft_Y);
-              this.lbRightPosY.Text = "无光纤!";
-              this.lbRightPosY.ForeColor = Color.Red;
-              this.lbAngleRightY.Text = "";
-            }
-            else
-            {
-              this.lbLeftPosY.Text = "无光纤!";
-              this.lbLeftPosY.ForeColor = Color.Red;
-              this.lbAngleLeftY.Text = "";
-              bool flag23 = MainForm.rightPos_Y[1] < (double)(-(double)num) || MainForm.rightPos_Y[1] > (double)num;
-              if (flag23)
-              {
-                this.lbRightPosY.ForeColor = Color.Red;
-              }
-              this.lbRightPosY.Text = string.Format("{0}", MainForm.rightPos_Y[1]);
-              bool flag24 = MainForm.angleRight_Y < -num2 || MainForm.angleRight_Y > num2;
-              if (flag24)
-              {
-                this.lbAngleRightY.ForeColor = Color.Red;
-              }
-              this.lbAngleRightY.Text = string.Format("{0}°", MainForm.angleRight_Y);
-            }
+            this.lbRightPosY.ForeColor = Color.Red;
           }
+          this.lbRightPosY.Text = string.Format("{0}", MainForm.rightPos_Y[1]);
+          if (MainForm.angleRight_Y < -angleLimit || MainForm.angleRight_Y > angleLimit)
+          {
+            this.lbAngleRightY.ForeColor = Color.Red;
+          }
+          this.lbAngleRightY.Text = string.Format("{0}°", MainForm.angleRight_Y);
         }
       }
-      bool flag25 = MainForm.cameraPreview_X.fCount == 0 && MainForm.cameraPreview_Y.fCount == 0;
-      if (flag25)
+      if (MainForm.cameraPreview_X.fCount == 0 && MainForm.cameraPreview_Y.fCount == 0)
       {
         this.lbCutAngleLeft.Text = "";
         this.lbCutAngleRight.Text = "";
       }
       else
       {
-        bool com7 = MainForm.cameraPreview_X.leftOrRight == 0 && MainForm.cameraPreview_Y.leftOrRight == 0;
-        if (com7)
+        if (MainForm.cameraPreview_X.leftOrRight == 0 && MainForm.cameraPreview_Y.leftOrRight == 0)
         {
           this.lbCutAngleLeft.Text = string.Format("{0}°", MainForm.cutAngleLeft);
           this.lbCutAngleRight.Text = "";
         }
-        bool com8 = MainForm.cameraPreview_X.leftOrRight == 1 && MainForm.cameraPreview_Y.leftOrRight == 1;
-        if (com8)
+        if (MainForm.cameraPreview_X.leftOrRight == 1 && MainForm.cameraPreview_Y.leftOrRight == 1)
         {
           this.lbCutAngleLeft.Text = "";
           this.lbCutAngleRight.Text = string.Format("{0}°", MainForm.cutAngleRight);
@@ -737,8 +643,7 @@ namespace 三电极熔接系统
         // This case is checked last so that two fibers in both views show both cut angles. When
         // the two cameras disagree on side and count, both cut-angle labels keep their previous
         // text.
-        bool flag26 = MainForm.cameraPreview_X.fCount == 2 && MainForm.cameraPreview_Y.fCount == 2;
-        if (flag26)
+        if (MainForm.cameraPreview_X.fCount == 2 && MainForm.cameraPreview_Y.fCount == 2)
         {
           this.lbCutAngleLeft.Text = string.Format("{0}°", MainForm.cutAngleLeft);
           this.lbCutAngleRight.Text = string.Format("{0}°", MainForm.cutAngleRight);
@@ -751,8 +656,7 @@ namespace 三电极熔接系统
     private void timerText_Tick(object sender, EventArgs e)
     {
       this.txtMessage.Text = MainForm.spliceMessage;
-      bool moveStatus = MainForm.axisFixtureLeft.MoveStatus;
-      if (moveStatus)
+      if (MainForm.axisFixtureLeft.MoveStatus)
       {
         // A pink background marks an axis whose MoveStatus is true. The angle labels follow the X1
         // and Y1 axes, and the Z labels follow axisFixtureLeft and axisFixtureRight.
@@ -762,8 +666,7 @@ namespace 三电极熔接系统
       {
         this.lbLeftPosZ.BackColor = Color.White;
       }
-      bool moveStatus2 = MainForm.fixtureLeft_X.MoveStatus;
-      if (moveStatus2)
+      if (MainForm.fixtureLeft_X.MoveStatus)
       {
         this.lbLeftPosX.BackColor = Color.FromArgb(255, 192, 192);
       }
@@ -771,8 +674,7 @@ namespace 三电极熔接系统
       {
         this.lbLeftPosX.BackColor = Color.White;
       }
-      bool moveStatus3 = MainForm.fixtureLeft_Y.MoveStatus;
-      if (moveStatus3)
+      if (MainForm.fixtureLeft_Y.MoveStatus)
       {
         this.lbLeftPosY.BackColor = Color.FromArgb(255, 192, 192);
       }
@@ -780,8 +682,7 @@ namespace 三电极熔接系统
       {
         this.lbLeftPosY.BackColor = Color.White;
       }
-      bool moveStatus4 = MainForm.fixtureLeft_X1.MoveStatus;
-      if (moveStatus4)
+      if (MainForm.fixtureLeft_X1.MoveStatus)
       {
         this.lbAngleLeftX.BackColor = Color.FromArgb(255, 192, 192);
       }
@@ -789,8 +690,7 @@ namespace 三电极熔接系统
       {
         this.lbAngleLeftX.BackColor = Color.White;
       }
-      bool moveStatus5 = MainForm.fixtureLeft_Y1.MoveStatus;
-      if (moveStatus5)
+      if (MainForm.fixtureLeft_Y1.MoveStatus)
       {
         this.lbAngleLeftY.BackColor = Color.FromArgb(255, 192, 192);
       }
@@ -798,8 +698,7 @@ namespace 三电极熔接系统
       {
         this.lbAngleLeftY.BackColor = Color.White;
       }
-      bool moveStatus6 = MainForm.axisFixtureRight.MoveStatus;
-      if (moveStatus6)
+      if (MainForm.axisFixtureRight.MoveStatus)
       {
         this.lbRightPosZ.BackColor = Color.FromArgb(255, 192, 192);
       }
@@ -807,8 +706,7 @@ namespace 三电极熔接系统
       {
         this.lbRightPosZ.BackColor = Color.White;
       }
-      bool moveStatus7 = MainForm.fixtureRight_X.MoveStatus;
-      if (moveStatus7)
+      if (MainForm.fixtureRight_X.MoveStatus)
       {
         this.lbRightPosX.BackColor = Color.FromArgb(255, 192, 192);
       }
@@ -816,8 +714,7 @@ namespace 三电极熔接系统
       {
         this.lbRightPosX.BackColor = Color.White;
       }
-      bool moveStatus8 = MainForm.fixtureRight_Y.MoveStatus;
-      if (moveStatus8)
+      if (MainForm.fixtureRight_Y.MoveStatus)
       {
         this.lbRightPosY.BackColor = Color.FromArgb(255, 192, 192);
       }
@@ -825,8 +722,7 @@ namespace 三电极熔接系统
       {
         this.lbRightPosY.BackColor = Color.White;
       }
-      bool moveStatus9 = MainForm.fixtureRight_X1.MoveStatus;
-      if (moveStatus9)
+      if (MainForm.fixtureRight_X1.MoveStatus)
       {
         this.lbAngleRightX.BackColor = Color.FromArgb(255, 192, 192);
       }
@@ -834,8 +730,7 @@ namespace 三电极熔接系统
       {
         this.lbAngleRightX.BackColor = Color.White;
       }
-      bool moveStatus10 = MainForm.fixtureRight_Y1.MoveStatus;
-      if (moveStatus10)
+      if (MainForm.fixtureRight_Y1.MoveStatus)
       {
         this.lbAngleRightY.BackColor = Color.FromArgb(255, 192, 192);
       }
@@ -843,8 +738,7 @@ namespace 三电极熔接系统
       {
         this.lbAngleRightY.BackColor = Color.White;
       }
-      bool moveStatus11 = MainForm.axisHeater_Z.MoveStatus;
-      if (moveStatus11)
+      if (MainForm.axisHeater_Z.MoveStatus)
       {
         this.lbPosArc.BackColor = Color.FromArgb(255, 192, 192);
       }
@@ -852,8 +746,7 @@ namespace 三电极熔接系统
       {
         this.lbPosArc.BackColor = Color.White;
       }
-      bool heatStatus = MainForm.heater.HeatStatus;
-      if (heatStatus)
+      if (MainForm.heater.HeatStatus)
       {
         this.lbHeaterPower.Text = MainForm.heaterNowPower.ToString("0.0");
       }
@@ -863,8 +756,7 @@ namespace 三电极熔接系统
         // value while not heating.
         this.lbHeaterPower.Text = MainForm.heaterNowPower.ToString("--");
       }
-      bool ledStatus = MainForm.ledStatus;
-      if (ledStatus)
+      if (MainForm.ledStatus)
       {
         // The button text names the opposite of ledStatus: while it is true, the button reads LED
         // OFF on red.
@@ -878,11 +770,9 @@ namespace 三电极熔接系统
       }
       // The message is cleared only when all five limit flags are true. Any false flag shows
       // limitMessage instead.
-      bool com = this.limit_left_Z && this.limit_left_XY && this.limit_right_Z && this.limit_right_XY;
-      if (com)
+      if (this.limit_left_Z && this.limit_left_XY && this.limit_right_Z && this.limit_right_XY)
       {
-        bool limit = this.limit_heater_Z;
-        if (limit)
+        if (this.limit_heater_Z)
         {
           this.lbLimitMessage.Text = "";
           return;
