@@ -653,15 +653,14 @@ namespace 三电极熔接系统
                                 gs.DrawLines(penLine, points.ToArray());
                                 if (isClick)
                                 {
-                                    // angle holds the squared distance. Control-pixel deltas are
-                                    // scaled by zoomx and zoomy back to frame pixels before
-                                    // CountPhysicalSize. Example: deltas 30 and 40 at zoom 2 give
+                                    // Control-pixel deltas are scaled by zoomx and zoomy back to
+                                    // frame pixels before CountPhysicalSize. Example: deltas 30 and 40 at zoom 2 give
                                     // sqrt(60^2 + 80^2) = 100 frame pixels.
-                                    float angle = (points[0].X - points[1].X)
+                                    float squaredDist = (points[0].X - points[1].X)
                                      * (points[0].X - points[1].X) * zoomx * zoomx
                                      + (points[0].Y - points[1].Y)
                                      * (points[0].Y - points[1].Y) * zoomy * zoomy;
-                                    pointdist = Math.Sqrt(angle);
+                                    pointdist = Math.Sqrt(squaredDist);
                                     pointdist = MainForm.manualPara.CountPhysicalSize(pointdist);
                                     gs.DrawString(pointdist.ToString("F1") + "μm", font, brushPoint, points[1]);
                                 }
@@ -694,9 +693,9 @@ namespace 三电极熔接系统
                                 {
                                     PointF point3 = pointLines_points[0];
                                     PointF point4 = pointLines_points[1];
-                                    float angle = (point3.X - point4.X) * (point3.X - point4.X) * zoomx * zoomx
+                                    float squaredDist = (point3.X - point4.X) * (point3.X - point4.X) * zoomx * zoomx
                                         + (point3.Y - point4.Y) * (point3.Y - point4.Y) * zoomy * zoomy;
-                                    pointdist = Math.Sqrt(angle);
+                                    pointdist = Math.Sqrt(squaredDist);
                                     pointdist = MainForm.manualPara.CountPhysicalSize(pointdist);
                                     gs.DrawString(pointdist.ToString("F1") + "μm", font, brushPoint, point4);
                                 }
@@ -741,9 +740,9 @@ namespace 三电极熔接系统
                                 {
                                     PointF point3 = lines_dist[0];
                                     PointF point4 = lines_dist[1];
-                                    float angle = (point3.X - point4.X) * (point3.X - point4.X) * zoomx * zoomx
+                                    float squaredDist = (point3.X - point4.X) * (point3.X - point4.X) * zoomx * zoomx
                                         + (point3.Y - point4.Y) * (point3.Y - point4.Y) * zoomy * zoomy;
-                                    pointdist = Math.Sqrt(angle);
+                                    pointdist = Math.Sqrt(squaredDist);
                                     pointdist = MainForm.manualPara.CountPhysicalSize(pointdist);
                                     gs.DrawString(pointdist.ToString("F1") + "μm", font, brushPoint, point4);
                                 }
@@ -770,9 +769,9 @@ namespace 三电极熔接系统
                                 {
                                     PointF point3 = lines_dist[0];
                                     PointF point4 = lines_dist[1];
-                                    float angle = (point3.X - point4.X) * (point3.X - point4.X) * zoomx * zoomx
+                                    float squaredDist = (point3.X - point4.X) * (point3.X - point4.X) * zoomx * zoomx
                                         + (point3.Y - point4.Y) * (point3.Y - point4.Y) * zoomy * zoomy;
-                                    pointdist = Math.Sqrt(angle);
+                                    pointdist = Math.Sqrt(squaredDist);
                                     pointdist = MainForm.manualPara.CountPhysicalSize(pointdist);
                                     gs.DrawString(pointdist.ToString("F1") + "μm", font, brushPoint, point4);
                                 }

@@ -19,13 +19,13 @@ namespace 三电极熔接系统
         public static extern int Partition(IntPtr handle, uint f1, uint f2, ref int count);
 
         [DllImport("FibreLocation.dll", EntryPoint = "Execute", CallingConvention = CallingConvention.Cdecl)]
-        public static extern int Localtion(IntPtr handle, uint f1, uint f2, ref int count);
+        public static extern int Location(IntPtr handle, uint f1, uint f2, ref int count);
 
         [DllImport("FibreLocation.dll", EntryPoint = "Execute", CallingConvention = CallingConvention.Cdecl)]
         public static extern int Getpartitionresult(IntPtr handle, uint f1, uint f2, IntPtr notused);
 
         [DllImport("FibreLocation.dll", EntryPoint = "Execute", CallingConvention = CallingConvention.Cdecl)]
-        public static extern int Getlocaltionresult(IntPtr handle, uint f1, uint f2, ref FIBREINFO notused);
+        public static extern int Getlocationresult(IntPtr handle, uint f1, uint f2, ref FIBREINFO info);
 
 
         public enum BitmapCompressionMode : uint

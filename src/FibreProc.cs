@@ -14,7 +14,7 @@ namespace 三电极熔接系统
             uint f1 = 1;
             uint f2 = 0;
 
-            int count = DllInvoke.Create(ref this._handle, f1, f2, ref bitmap);
+            DllInvoke.Create(ref this._handle, f1, f2, ref bitmap);
         }
 
         public int Partition()
@@ -23,7 +23,7 @@ namespace 三电极熔接系统
             uint f1 = 3;
             uint f2 = 0;
 
-            int res = DllInvoke.Partition(this._handle, f1, f2, ref count);
+            DllInvoke.Partition(this._handle, f1, f2, ref count);
             // Returns the count the native call writes, not its status code. It stays 0 if the
             // call writes nothing.
             return count;
@@ -35,7 +35,7 @@ namespace 三电极熔接系统
             uint f1 = 4;
             uint f2 = 0;
 
-            int res = DllInvoke.Localtion(this._handle, f1, f2, ref count);
+            DllInvoke.Location(this._handle, f1, f2, ref count);
             return count;
         }
 
@@ -46,7 +46,7 @@ namespace 三电极熔接系统
             uint f1 = 6;
             // The result index travels in f2.
             uint f2 = index;
-            int res = DllInvoke.Getlocaltionresult(this._handle, f1, f2, ref info);
+            DllInvoke.Getlocationresult(this._handle, f1, f2, ref info);
 
             return info;
         }
@@ -55,7 +55,7 @@ namespace 三电极熔接系统
         {
             uint f1 = 2;
             uint f2 = 0;
-            int res = DllInvoke.Delete(this._handle, f1, f2, IntPtr.Zero);
+            DllInvoke.Delete(this._handle, f1, f2, IntPtr.Zero);
         }
 
         #region IDisposable Support
