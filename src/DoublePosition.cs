@@ -114,7 +114,7 @@ namespace 三电极熔接系统
             //设置左夹具速度
             MainForm.axisFixtureLeft.MaxVel = spd;
             //左夹具Z轴移动，X轴移动，Y轴移动
-            MainForm.axisFixtureLeft.PointMove(deltLeftPositionZ, (int)MainForm.axisFixtureLeft.MaxVel);
+            MainForm.axisFixtureLeft.PointMove(deltLeftPositionZ, MainForm.axisFixtureLeft.MaxVel);
             // X and Y run at maxVel_card9016 and are not slowed by spd. PointMove is called for
             // all six axes before any wait, so the moves overlap.
             MainForm.fixtureLeft_X.PointMove(deltLeftPositionX, MainForm.maxVel_card9016);
@@ -123,7 +123,7 @@ namespace 三电极熔接系统
             //设置右夹具速度
             MainForm.axisFixtureRight.MaxVel = spd;
             //右夹具Z轴移动，X轴移动，Y轴移动
-            MainForm.axisFixtureRight.PointMove(deltRightPositionZ, (int)MainForm.axisFixtureRight.MaxVel);
+            MainForm.axisFixtureRight.PointMove(deltRightPositionZ, MainForm.axisFixtureRight.MaxVel);
             MainForm.fixtureRight_X.PointMove(deltRightPositionX, MainForm.maxVel_card9016);
             MainForm.fixtureRight_Y.PointMove(deltRightPositionY, MainForm.maxVel_card9016);
 

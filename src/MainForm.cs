@@ -892,7 +892,7 @@ namespace 三电极熔接系统
 
                 // This runs on the worker thread. Form.ActiveForm is null when the application has
                 // no active form, and the box then has no owner.
-                DialogResult dr = MessageBox.Show(Form.ActiveForm, "设备复位完成！", "提示");
+                MessageBox.Show(Form.ActiveForm, "设备复位完成！", "提示");
             }
         }
 

@@ -16,10 +16,8 @@ namespace 三电极熔接系统
         /// </summary>
         public override void Excute()
         {
-            bool result;
-            string imageFullName;
-            result = MainForm.camera_X.SaveImage("X", out imageFullName);
-            result = MainForm.camera_Y.SaveImage("Y", out imageFullName);
+            MainForm.camera_X.SaveImage("X", out _);
+            MainForm.camera_Y.SaveImage("Y", out _);
             System.Threading.Thread.Sleep(1000);
         }
     }

@@ -1,7 +1,6 @@
 using System;
 using System.Xml.Serialization;
 using System.Threading;
-using System.IO.Ports;
 namespace 三电极熔接系统
 {
     /// <summary>
@@ -72,7 +71,6 @@ namespace 三电极熔接系统
         {
             // Stops any motion in progress so the new move starts from rest.
             MainForm.axisFixtureLeft.Stop();
-            double timems = MoveDist / MoveSpeed;    //毫秒
             // The left fixture advances along negative Z and the right along positive Z. MoveDist
             // 200 becomes -200 here.
             double posi_Z = (-1) * MoveDist;
