@@ -4,7 +4,7 @@ using Xunit;
 namespace 三电极熔接系统.Tests
 {
     /// <summary>
-    /// Jobs 3 and 4: 启动设备 opens the port, homes the electrode stage and starts the previews;
+    /// 启动设备 opens the port, homes the electrode stage and starts the previews;
     /// the status frames reach the axes, the labels and the limit message.
     /// </summary>
     [Collection("Device")]

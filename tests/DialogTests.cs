@@ -11,7 +11,7 @@ using Xunit;
 namespace 三电极熔接系统.Tests
 {
     /// <summary>
-    /// Jobs 8 to 12, the settings dialogs opened from MainForm's buttons: splice programs, motor
+    /// The settings dialogs opened from MainForm's buttons: splice programs, motor
     /// parameters, electrode stage, cameras and preview offsets. OK applies and saves, Cancel keeps
     /// what is in use, a wrong number is refused.
     /// </summary>

@@ -7,7 +7,7 @@ using Xunit;
 namespace 三电极熔接系统.Tests
 {
     /// <summary>
-    /// Job 1, the licence: the activation dialog refuses an empty and a wrong registration code
+    /// The licence: the activation dialog refuses an empty and a wrong registration code
     /// with a message, stays open and writes nothing to the registry; Cancel closes it.
     /// </summary>
     public class LicenceTests

@@ -9,7 +9,7 @@ using Xunit;
 namespace 三电极熔接系统.Tests
 {
     /// <summary>
-    /// Jobs 4, 13, 14, 15 and 21: the status display of motion and limits, the manual moves of
+    /// The status display of motion and limits, the manual moves of
     /// every axis and the four both-Z moves, the discharge and its power, the LED, reset and stop.
     /// </summary>
     [Collection("Device")]

@@ -11,7 +11,7 @@ using Xunit;
 namespace 三电极熔接系统.Tests
 {
     /// <summary>
-    /// Jobs 5–7: the live previews with fibre detection (labels, grid, centre lines, guides), the
+    /// The live previews with fibre detection (labels, grid, centre lines, guides), the
     /// measuring tools and the zoom window, on the started device.
     /// </summary>
     [Collection("Device")]

@@ -10,7 +10,7 @@ using Xunit;
 namespace 三电极熔接系统.Tests
 {
     /// <summary>
-    /// Jobs 16-20 through MainForm's buttons: find fibre, max gap, prefuse and fuse gap, the
+    /// The sequences through MainForm's buttons: find fibre, max gap, prefuse and fuse gap, the
     /// alignments and the splice sequence. The camera images do not follow the axes, so a test
     /// writes the images the code should see next; the expected moves are the code's formulas
     /// applied to the measured positions and angles.
@@ -144,7 +144,7 @@ namespace 三电极熔接系统.Tests
         }
 
         /// <summary>
-        /// Job 16: each search jogs its clamp toward the centre at FindFiberVel while no fibre is
+        /// Each search jogs its clamp toward the centre at FindFiberVel while no fibre is
         /// seen, stops when its fibre shows up and then sets the tip: the one-side searches move
         /// by ±200 − tip and return when the clamp has stopped there, the both-side search stops
         /// the first clamp on its fibre, the second on both fibres, and moves the tips to −200 and
@@ -208,7 +208,7 @@ namespace 三电极熔接系统.Tests
         }
 
         /// <summary>
-        /// Job 16, error path: the both-side search refuses with its message while a clamp moves,
+        /// Error path: the both-side search refuses with its message while a clamp moves,
         /// and starts no move of its own.
         /// </summary>
         [Fact]
@@ -230,7 +230,7 @@ namespace 三电极熔接系统.Tests
         }
 
         /// <summary>
-        /// Job 17: both Z jog outward to their travel end, then back off 100 each; maxPos is the
+        /// Both Z jog outward to their travel end, then back off 100 each; maxPos is the
         /// position there in the axis's units.
         /// </summary>
         [Fact]
@@ -262,7 +262,7 @@ namespace 三电极熔接系统.Tests
         }
 
         /// <summary>
-        /// Job 18: the prefuse and fuse gap buttons move the left Z by gap/2 + left tip and the
+        /// The prefuse and fuse gap buttons move the left Z by gap/2 + left tip and the
         /// right Z by gap/2 − right tip, with the chosen splice program's gaps.
         /// </summary>
         [Fact]
@@ -288,7 +288,7 @@ namespace 三电极熔接系统.Tests
         }
 
         /// <summary>
-        /// Job 19: XY and fine XY move left X by the left offset and left Y, right X and right Y by
+        /// XY and fine XY move left X by the left offset and left Y, right X and right Y by
         /// the negated offsets; with one fibre seen only its side moves.
         /// </summary>
         [Fact]
@@ -318,7 +318,7 @@ namespace 三电极熔接系统.Tests
         }
 
         /// <summary>
-        /// Job 19: XYθ in alignMode 0 tilts X1/Y1 by the clamped camera angles; in the other mode
+        /// XYθ in alignMode 0 tilts X1/Y1 by the clamped camera angles; in the other mode
         /// it tilts them the same way unclamped and also moves X/Y by the fibre length × tan(angle).
         /// </summary>
         [Fact]
@@ -361,7 +361,7 @@ namespace 三电极熔接系统.Tests
         }
 
         /// <summary>
-        /// Job 19: auto alignment (alignMode 0) aligns the offsets, corrects the tilt until the
+        /// Auto alignment (alignMode 0) aligns the offsets, corrects the tilt until the
         /// angles are within ±0.05°, then finishes at the fuse gap. The images follow by hand: the
         /// offset goes when XY has moved once, the tilt when XYθ has moved once, so each axis
         /// moves exactly one step. The program's gaps are set to the fibres' gap so the gap steps
@@ -393,7 +393,7 @@ namespace 三电极熔接系统.Tests
         }
 
         /// <summary>
-        /// Job 20: 开始熔接 runs auto alignment, moves the electrode to HeatPos, opens the
+        /// 开始熔接 runs auto alignment, moves the electrode to HeatPos, opens the
         /// discharge at the prefuse power, changes it to the push, fuse and pull powers while both
         /// Z push by PushDist/2 and pull back by PullDist/2, closes the discharge and homes the
         /// electrode, logging each step. The chosen program is shortened for the test; alignment

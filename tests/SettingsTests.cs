@@ -5,7 +5,7 @@ using Xunit;
 namespace 三电极熔接系统.Tests
 {
     /// <summary>
-    /// Job 2: the settings files are written from the defaults at the first load, and the display
+    /// The settings files are written from the defaults at the first load, and the display
     /// switches and grid interval are saved at close and read back at the next load.
     /// </summary>
     public class SettingsTests

@@ -14,7 +14,7 @@ using static 三电极熔接系统.Tests.SequenceTests;
 namespace 三电极熔接系统.Tests
 {
     /// <summary>
-    /// Job 22: the weld steps run by a caller (Excute on the test thread), a group of steps per
+    /// The weld steps run by a caller (Excute on the test thread), a group of steps per
     /// test, and a WeldProgram kept as XML. The find-fibre steps are the ones the find-fibre
     /// buttons run (SequenceTests).
     /// </summary>
